@@ -4,7 +4,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Connection
 {
 	public class MMEOConnect_Connec_ViewModel : BelneLia.LanroVex.MMControls.MMTabPageViewModel
 	{
-		public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration spec_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("spec", typeof(MMEOConnect_Connec_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty { DataPath = "@main.CC Nodes.SPEC" });
+		public static readonly BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration spec_Property = BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration.Register("spec", typeof(MMEOConnect_Connec_ViewModel), new BelneLia.BravilioCxs.CxsViewModel.CxvVariableProperty { DataPath = "@main.CC Nodes.SPEC" });
 		public object spec
 		{
 			get
@@ -12,7 +12,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Connection
 				return GetValue(spec_Property);
 			}
 		}
-		public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration entn_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("entn", typeof(MMEOConnect_Connec_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty { DataPath = "@main.CC Nodes.ENTN" });
+		public static readonly BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration entn_Property = BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration.Register("entn", typeof(MMEOConnect_Connec_ViewModel), new BelneLia.BravilioCxs.CxsViewModel.CxvVariableProperty { DataPath = "@main.CC Nodes.ENTN" });
 		public object entn
 		{
 			get
@@ -24,7 +24,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Connection
 		/// The first tab is marked complete from spec and entered from entn, so both properties
 		/// must stay registered under those names.
 		/// </summary>
-		public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration tab0_var_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("tab0_var", typeof(MMEOConnect_Connec_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvTabItemProperty { CompleteDataPaths = { "@spec" }, EnteredDataPaths = { "@entn" } });
+		public static readonly BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration tab0_var_Property = BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration.Register("tab0_var", typeof(MMEOConnect_Connec_ViewModel), new BelneLia.BravilioCxs.CxsViewModel.CxvTabItemProperty { CompleteDataPaths = { "@spec" }, EnteredDataPaths = { "@entn" } });
 		public object tab0_var
 		{
 			get

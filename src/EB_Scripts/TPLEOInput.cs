@@ -7,7 +7,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EB_Scripts
 	/// </summary>
 	public class MMScript_Input_ViewModel : BelneLia.LanroVex.MMControls.MMTabPageViewModel
 	{
-		public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration spec_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("spec", typeof(MMScript_Input_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvVariableProperty { DataPath = "@main.CC Nodes.SPEC" });
+		public static readonly BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration spec_Property = BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration.Register("spec", typeof(MMScript_Input_ViewModel), new BelneLia.BravilioCxs.CxsViewModel.CxvVariableProperty { DataPath = "@main.CC Nodes.SPEC" });
 		public object spec
 		{
 			get
@@ -18,7 +18,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EB_Scripts
 		/// <summary>
 		/// The tab counts as complete once the value at the spec path is filled in.
 		/// </summary>
-		public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration tab0_var_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("tab0_var", typeof(MMScript_Input_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvTabItemProperty { CompleteDataPaths = { "@spec" } });
+		public static readonly BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration tab0_var_Property = BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration.Register("tab0_var", typeof(MMScript_Input_ViewModel), new BelneLia.BravilioCxs.CxsViewModel.CxvTabItemProperty { CompleteDataPaths = { "@spec" } });
 		public object tab0_var
 		{
 			get
@@ -37,7 +37,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EB_Scripts
 		/// Bound to the ADDINPUT node under Input as a description text, not as an editable
 		/// variable.
 		/// </summary>
-		public static readonly BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration MMDescription1_var1_Property = BelneLia.CydaRa.CxsViewModel.CxvPropertyDeclaration.Register("MMDescription1_var1", typeof(MMScript_Input_Input_ViewModel), new BelneLia.CydaRa.CxsViewModel.CxvDescriptionProperty { DataPath = "@main.Input.ADDINPUT" });
+		public static readonly BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration MMDescription1_var1_Property = BelneLia.BravilioCxs.CxsViewModel.CxvPropertyDeclaration.Register("MMDescription1_var1", typeof(MMScript_Input_Input_ViewModel), new BelneLia.BravilioCxs.CxsViewModel.CxvDescriptionProperty { DataPath = "@main.Input.ADDINPUT" });
 		public object MMDescription1_var1
 		{
 			get

@@ -1,4 +1,4 @@
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using System;
 using System.Linq;
@@ -6,7 +6,7 @@ using System.Windows;
 using BelneLia.WpfControls.Engineering.ViewModel;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
-using BelneLia.CydaRa;
+using BelneLia.BravilioCxs;
 using BelneLia.Engineering.GridControls;
 using System.Security.Policy;
 using BelneLia.LanroVex.Localization;

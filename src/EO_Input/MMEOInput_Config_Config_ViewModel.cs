@@ -1,4 +1,4 @@
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using System;
 using System.Collections.Generic;

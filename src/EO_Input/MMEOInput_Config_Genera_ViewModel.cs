@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
+using BelneLia.BravilioCxs;
+using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel.CompositeEvents;
 using BelneLia.LanroVex.MMControls;
-using static BelneLia.CydaRa.CxsConverter;
+using static BelneLia.BravilioCxs.CxsConverter;
 
 namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 {

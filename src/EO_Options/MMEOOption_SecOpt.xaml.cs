@@ -1,4 +1,4 @@
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.WpfControls.Engineering.ViewModel;
 using System.Runtime.InteropServices;

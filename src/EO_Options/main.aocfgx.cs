@@ -2,7 +2,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Options
 {
     #region Using directives
 
-    using BelneLia.CydaRa.CxsViewModel;
+    using BelneLia.BravilioCxs.CxsViewModel;
     using BelneLia.LanroVex.MMControls;
 
     #endregion

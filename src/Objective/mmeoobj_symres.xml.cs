@@ -8,7 +8,7 @@ using System.CodeDom.Compiler;
 using System.Resources;
 using System.Runtime.InteropServices;
 using System.Windows.Markup;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 
     

@@ -1,5 +1,5 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel;
 
 namespace BelneLia.LanroVex.MMForms.EO_Configuration.Solve_Options
 {

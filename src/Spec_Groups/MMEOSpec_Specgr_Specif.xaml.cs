@@ -5,8 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Runtime.InteropServices;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsRuntimeDataModel;
+using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.BravilioCxs.CxsRuntimeDataModel;
 using System.Windows.Input;
 
 

@@ -1,8 +1,8 @@
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
+using BelneLia.BravilioCxs;
+using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+using BelneLia.BravilioCxs.CxsViewModel.CompositeEvents;
 using System;
 using System.ComponentModel;
 using Microsoft.Practices.Composite.Presentation.Commands;

@@ -1,8 +1,8 @@
 using System;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
+using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+using BelneLia.BravilioCxs.CxsViewModel.CompositeEvents;
 using System.Collections.ObjectModel;
 
 namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups

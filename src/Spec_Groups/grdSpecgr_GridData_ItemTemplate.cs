@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
 using BelneLia.LanroVex.MMControls;
-using BelneLia.CydaRa;
-using BelneLia.CydaRa.CxsViewModel;
-using BelneLia.CydaRa.CxsViewModel.ViewData;
-using BelneLia.CydaRa.CxsViewModel.CompositeEvents;
+using BelneLia.BravilioCxs;
+using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+using BelneLia.BravilioCxs.CxsViewModel.CompositeEvents;
 
 namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 {

@@ -1,0 +1,160 @@
+// The start: does the host program's part for one form. It loads a case, creates the view model
+// named on the command line with its parameters, runs its first update, prints its properties,
+// runs the commands named (on the rows given), and prints the host requests and changed nodes.
+//
+//   Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [COMMAND[@ROW,ROW...] ...]
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Input;
+using BelneLia.BravilioCxs;
+using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.BravilioCxs.CxsViewModel.ViewData;
+using BelneLia.LanroVex.MMControls;
+
+namespace Host
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [COMMAND[@ROW,...] ...]");
+                return 2;
+            }
+            var host = new MMHost(CxsCase.Load(args[0]));
+            var type = FindViewModel(args[1]);
+            if (type == null)
+            {
+                Console.Error.WriteLine("no view model named " + args[1]);
+                return 2;
+            }
+            var parameters = new Dictionary<string, object>();
+            var commands = new List<string>();
+            foreach (var arg in args.Skip(2))
+            {
+                if (arg.StartsWith("answer:"))
+                    host.Answers.Enqueue(arg.Substring(7));
+                else if (arg.Contains("=") && !arg.Contains("@"))
+                    parameters[arg.Substring(0, arg.IndexOf('='))] = arg.Substring(arg.IndexOf('=') + 1);
+                else
+                    commands.Add(arg);
+            }
+
+            var viewModel = host.Open(type, parameters);
+            Console.WriteLine(type.Name);
+            Print(viewModel, "  ");
+
+            foreach (var command in commands)
+            {
+                string name = command.Split('@')[0];
+                var rows = command.Contains("@") ? command.Split('@')[1].Split(',').Select(int.Parse).ToArray() : new int[0];
+                host.Select(viewModel, rows);
+                var target = (ICommand)CxvViewModel.FindProperty(type, name).GetValue(viewModel, null);
+                bool enabled = target.CanExecute(null);
+                Console.WriteLine();
+                Console.WriteLine("{0} on rows [{1}]: {2}", name, string.Join(",", rows), enabled ? "run" : "disabled");
+                if (enabled)
+                    target.Execute(null);
+            }
+
+            Console.WriteLine();
+            Console.WriteLine("Host requests:");
+            foreach (var request in host.Requests)
+                Console.WriteLine("  " + request);
+            Console.WriteLine("Changed nodes:");
+            foreach (var path in host.Case.ChangedNodes)
+                Console.WriteLine("  " + Describe(host.Case.ResolveNode(path), path));
+            return 0;
+        }
+
+        private static Type FindViewModel(string name)
+        {
+            Type[] types;
+            try
+            {
+                types = typeof(BelneLia.LanroVex.MMForms.EO_Configuration.Alias.MMEOAlia_EOAlia_ViewModel).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                // The views need WPF, which this runtime lacks; the view models load.
+                types = e.Types.Where(t => t != null).ToArray();
+            }
+            return types.FirstOrDefault(t => t.Name == name && typeof(MMTabPageViewModel).IsAssignableFrom(t));
+        }
+
+        /// <summary>Prints the properties a form's view model declares: values, grid rows and command states.</summary>
+        private static void Print(CxvViewModel viewModel, string indent)
+        {
+            foreach (var property in viewModel.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.DeclaringType.Assembly == typeof(CxvViewModel).Assembly || property.GetIndexParameters().Length > 0)
+                    continue;
+                object value;
+                try
+                {
+                    value = property.GetValue(viewModel, null);
+                }
+                catch (TargetInvocationException e)
+                {
+                    value = "(" + e.InnerException.GetType().Name + ")";
+                }
+                var rows = value as CxvVectorPropertyData;
+                if (rows != null)
+                {
+                    Console.WriteLine("{0}{1}: {2} rows", indent, property.Name, rows.Count);
+                    for (int i = 0; i < rows.Count; i++)
+                    {
+                        Console.WriteLine("{0}  [{1}]", indent, i);
+                        Print((CxvViewModel)rows[i], indent + "    ");
+                    }
+                }
+                else
+                    Console.WriteLine("{0}{1}: {2}", indent, property.Name, Show(value));
+            }
+        }
+
+        private static string Show(object value)
+        {
+            if (value is ICommand)
+                return ((ICommand)value).CanExecute(null) ? "enabled" : "disabled";
+            if (value is CxvTabItemPropertyData)
+            {
+                var tab = (CxvTabItemPropertyData)value;
+                return string.Format("complete={0} entered={1} accessible={2}", tab.IsComplete, tab.IsEntered, tab.IsAccessible);
+            }
+            if (value is CxvMultiMapPropertyData)
+                return Text(((CxvMultiMapPropertyData)value).SelectedItem);
+            if (value is CxvPropertyData)
+            {
+                var valueProperty = value.GetType().GetProperty("Value");
+                if (valueProperty != null)
+                    return Text(valueProperty.GetValue(value, null));
+                var enabled = value.GetType().GetProperty("IsEnabled");
+                if (enabled != null)
+                    return "enabled=" + enabled.GetValue(value, null);
+            }
+            return Text(value);
+        }
+
+        private static string Text(object value)
+        {
+            if (value == null)
+                return "(none)";
+            if (value is string || !(value is IEnumerable))
+                return value.ToString();
+            return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Text)) + "]";
+        }
+
+        private static string Describe(CxsNode node, string path)
+        {
+            if (node == null)
+                return path + " (deleted)";
+            string text = node.Path + " = " + Text(node.Get("value"));
+            return node.Children.Count == 0 ? text : text + " children [" + string.Join(", ", node.Children.Select(c => c.Id)) + "]";
+        }
+    }
+}

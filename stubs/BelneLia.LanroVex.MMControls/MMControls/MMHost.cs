@@ -1,0 +1,152 @@
+// Stand-in for the host program: it owns the case, creates the forms' view models with their
+// parameters, and records each request a form makes of it. A dialog's answer is the user's
+// input, given to it beforehand.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using BelneLia.BravilioCxs;
+using BelneLia.BravilioCxs.CxsViewModel;
+
+namespace BelneLia.LanroVex.MMControls
+{
+    public class MMHostRequest
+    {
+        public MMHostRequest(string name, object[] arguments)
+        {
+            Name = name;
+            Arguments = arguments;
+        }
+
+        public string Name { get; private set; }
+
+        public object[] Arguments { get; private set; }
+
+        public override string ToString()
+        {
+            return Name + "(" + string.Join(", ", Arguments.Select(Format)) + ")";
+        }
+
+        private static string Format(object value)
+        {
+            if (value is string || value == null)
+                return value == null ? "null" : "\"" + value + "\"";
+            var dictionary = value as IDictionary;
+            if (dictionary != null)
+                return "{" + string.Join(", ", dictionary.Keys.Cast<object>().Select(k => k + "=" + Format(dictionary[k]))) + "}";
+            if (value is IEnumerable)
+                return "[" + string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Format)) + "]";
+            return value.ToString();
+        }
+    }
+
+    public class MMHost
+    {
+        private readonly Dictionary<string, List<CxsNode>> clipboard = new Dictionary<string, List<CxsNode>>();
+
+        public MMHost(CxsCase cxsCase)
+        {
+            Case = cxsCase;
+            Provider = new CxsProvider(cxsCase);
+            Requests = new List<MMHostRequest>();
+            Answers = new Queue<string>();
+            Actions = new Dictionary<string, Func<string, object>>();
+        }
+
+        public CxsCase Case { get; private set; }
+
+        public CxsProvider Provider { get; private set; }
+
+        public List<MMHostRequest> Requests { get; private set; }
+
+        /// <summary>The user's answers to the dialogs the forms open, in order; none left cancels.</summary>
+        public Queue<string> Answers { get; private set; }
+
+        /// <summary>The host's custom actions by name: each maps its argument to a result.</summary>
+        public Dictionary<string, Func<string, object>> Actions { get; private set; }
+
+        /// <summary>Creates a form's view model with its parameters and runs its first update.</summary>
+        public T Open<T>(IDictionary<string, object> parameters) where T : MMTabPageViewModel
+        {
+            return (T)Open(typeof(T), parameters);
+        }
+
+        public MMTabPageViewModel Open(Type viewModelType, IDictionary<string, object> parameters)
+        {
+            var viewModel = (MMTabPageViewModel)Activator.CreateInstance(viewModelType);
+            viewModel.Host = this;
+            foreach (var pair in parameters)
+                viewModel.Parameters[pair.Key] = pair.Value;
+            viewModel.UpdateData();
+            return viewModel;
+        }
+
+        /// <summary>Selects grid rows as the user does: the view model hears of its new selection.</summary>
+        public void Select(CxvViewModel viewModel, params int[] rows)
+        {
+            var indexes = CxvViewModel.FindProperty(viewModel.GetType(), "SelectedRowIndexes");
+            indexes.SetValue(viewModel, new ObservableCollection<int>(rows), null);
+            var count = CxvViewModel.FindProperty(viewModel.GetType(), "AllSelectedRecordsCount");
+            if (count != null && count.CanWrite)
+                count.SetValue(viewModel, rows.Length, null);
+        }
+
+        public void Request(string name, params object[] arguments)
+        {
+            Requests.Add(new MMHostRequest(name, arguments));
+        }
+
+        internal string Ask(string name, string path)
+        {
+            Request(name, path);
+            return Answers.Count > 0 ? Answers.Dequeue() : null;
+        }
+
+        internal CxvActionResult InvokeAction(string path, string action, string argument)
+        {
+            Request("InvokeAction", path, action, argument);
+            Func<string, object> handler;
+            return Actions.TryGetValue(action, out handler) ? new CxvActionResult(true, handler(argument)) : new CxvActionResult(false, null);
+        }
+
+        /// <summary>Whether a tree action may run on the node: InsertChild on any node, DeleteChild where there are children.</summary>
+        internal bool CanExecuteAction(string path, string action)
+        {
+            var node = Case.ResolveNode(path);
+            if (node == null)
+                return false;
+            switch (action)
+            {
+                case "InsertChild": return true;
+                case "DeleteChild": return node.Children.Count > 0;
+                default: return Actions.ContainsKey(action);
+            }
+        }
+
+        internal void Copy(CxsNode parent, string key, IList<int> rows)
+        {
+            if (parent != null)
+                clipboard[key] = rows.Where(i => i >= 0 && i < parent.Children.Count).Select(i => parent.Children[i].Clone(parent.Children[i].Id)).ToList();
+        }
+
+        /// <summary>Pastes copies of the copied rows at the row, or at the end; an id in use gets a "#n" id.</summary>
+        internal void Paste(CxsNode parent, string key, int row)
+        {
+            List<CxsNode> rows;
+            if (parent == null || !clipboard.TryGetValue(key, out rows))
+                return;
+            int index = row < 0 || row > parent.Children.Count ? parent.Children.Count : row;
+            foreach (var copied in rows)
+            {
+                string id = parent.Child(copied.Id) == null ? copied.Id : "#" + index;
+                parent.Adopt(copied.Clone(id), index++);
+            }
+        }
+
+        internal bool CanPaste(string key)
+        {
+            return clipboard.ContainsKey(key);
+        }
+    }
+}
