@@ -2,7 +2,7 @@
 // named on the command line with its parameters, runs its first update, prints its properties,
 // runs the commands named (on the rows given), and prints the host requests and changed nodes.
 //
-//   Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [COMMAND[@ROW,ROW...] ...]
+//   Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [COMMAND[@ROW,ROW...][:PARAMETER] ...]
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,6 +26,8 @@ namespace Host
                 return 2;
             }
             var host = new MMHost(CxsCase.Load(args[0]));
+            // The host hands a node object to the export of an objective.
+            host.Actions["HappNode"] = path => new ExportedNode(host.Case.ResolveNode(path));
             var type = FindViewModel(args[1]);
             if (type == null)
             {
@@ -50,15 +52,16 @@ namespace Host
 
             foreach (var command in commands)
             {
-                string name = command.Split('@')[0];
-                var rows = command.Contains("@") ? command.Split('@')[1].Split(',').Select(int.Parse).ToArray() : new int[0];
+                string parameter = command.Contains(":") ? command.Substring(command.IndexOf(':') + 1) : null;
+                string name = command.Split('@', ':')[0];
+                var rows = command.Contains("@") ? command.Split('@')[1].Split(':')[0].Split(',').Select(int.Parse).ToArray() : new int[0];
                 host.Select(viewModel, rows);
                 var target = (ICommand)CxvViewModel.FindProperty(type, name).GetValue(viewModel, null);
-                bool enabled = target.CanExecute(null);
+                bool enabled = target.CanExecute(parameter);
                 Console.WriteLine();
                 Console.WriteLine("{0} on rows [{1}]: {2}", name, string.Join(",", rows), enabled ? "run" : "disabled");
                 if (enabled)
-                    target.Execute(null);
+                    target.Execute(parameter);
             }
 
             Console.WriteLine();
@@ -100,7 +103,10 @@ namespace Host
                 }
                 catch (TargetInvocationException e)
                 {
-                    value = "(" + e.InnerException.GetType().Name + ")";
+                    var cause = e.InnerException;
+                    while (cause.InnerException != null)
+                        cause = cause.InnerException;
+                    value = "(cannot run here: " + cause.Message + ")";
                 }
                 var rows = value as CxvVectorPropertyData;
                 if (rows != null)
@@ -156,5 +162,36 @@ namespace Host
             string text = node.Path + " = " + Text(node.Get("value"));
             return node.Children.Count == 0 ? text : text + " children [" + string.Join(", ", node.Children.Select(c => c.Id)) + "]";
         }
+    }
+
+    /// <summary>A node the host hands out; exporting it writes the node to a file.</summary>
+    public class ExportedNode : BelneLia.LanroVex.Happ.IHNode
+    {
+        private readonly CxsNode node;
+
+        public ExportedNode(CxsNode node)
+        {
+            this.node = node;
+        }
+
+        public void Export(string filename = "")
+        {
+            string file = string.IsNullOrEmpty(filename) ? node.Id + ".xml" : filename;
+            node.ToXml().Save(file);
+            Console.WriteLine("Exported " + node.Path + " to " + file);
+        }
+    }
+}
+
+namespace BelneLia.LanroVex.Happ
+{
+    /// <summary>
+    /// The host's node interface, embedded here as the forms embed it: the two are one type by their GUID.
+    /// </summary>
+    [System.Runtime.InteropServices.Guid("8E567522-F9BA-11CF-90B2-0000C0A810C4"), System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeIdentifier]
+    public interface IHNode
+    {
+        [System.Runtime.InteropServices.DispId(1610743859)]
+        void Export([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), System.Runtime.InteropServices.In] string filename = "");
     }
 }

@@ -197,7 +197,9 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Objective
         if (_cmdDelete_Command == null)
         {
           _cmdDelete_Command = new CxvDelegateCommand<Object>(
-                cmdDelete_CommandExecute);
+                cmdDelete_CommandExecute,
+                this,
+                cmdDeleteCanExecuteProperty.Name + ".Value");
         }
         return _cmdDelete_Command;
       }

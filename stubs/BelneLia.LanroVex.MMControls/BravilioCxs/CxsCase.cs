@@ -108,7 +108,7 @@ namespace BelneLia.BravilioCxs
                 Case.OnNodeChanged(this);
         }
 
-        internal XElement ToXml()
+        public XElement ToXml()
         {
             var element = new XElement("node", new XAttribute("id", Id));
             foreach (var pair in attributes)

@@ -57,3 +57,39 @@ namespace BelneLia.LanroVex.Localization
         public static string SpecGroups { get { return "Spec Groups"; } }
     }
 }
+
+namespace BelneLia.LanroVex.Localization
+{
+    /// <summary>The display names of record types, by key "rectype_&lt;kind&gt;_&lt;type&gt;".</summary>
+    public static class ApwnRecTypeResource
+    {
+        private static readonly RecTypeResourceManager resourceManager = new RecTypeResourceManager();
+
+        public static System.Resources.ResourceManager ResourceManager
+        {
+            get { return resourceManager; }
+        }
+
+        public static System.Globalization.CultureInfo Culture { get; set; }
+
+        private class RecTypeResourceManager : System.Resources.ResourceManager
+        {
+            private readonly System.Collections.Generic.Dictionary<string, string> strings = new System.Collections.Generic.Dictionary<string, string>
+            {
+                { "rectype_objective_linear", "Linear" },
+                { "rectype_objective_sum_of_squares", "Sum of squares" },
+                { "rectype_objective_symbolic", "Symbolic" },
+            };
+
+            public override object GetObject(string name, System.Globalization.CultureInfo culture)
+            {
+                return strings.TryGetValue(name, out var text) ? text : null;
+            }
+
+            public override string GetString(string name, System.Globalization.CultureInfo culture)
+            {
+                return (string)GetObject(name, culture);
+            }
+        }
+    }
+}

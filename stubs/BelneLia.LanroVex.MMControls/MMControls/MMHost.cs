@@ -110,7 +110,7 @@ namespace BelneLia.LanroVex.MMControls
             return Actions.TryGetValue(action, out handler) ? new CxvActionResult(true, handler(argument)) : new CxvActionResult(false, null);
         }
 
-        /// <summary>Whether a tree action may run on the node: InsertChild on any node, DeleteChild where there are children.</summary>
+        /// <summary>Whether a tree action may run on the node: InsertChild on any node, DeleteChild and RenameChild where there are children.</summary>
         internal bool CanExecuteAction(string path, string action)
         {
             var node = Case.ResolveNode(path);
@@ -119,7 +119,8 @@ namespace BelneLia.LanroVex.MMControls
             switch (action)
             {
                 case "InsertChild": return true;
-                case "DeleteChild": return node.Children.Count > 0;
+                case "DeleteChild":
+                case "RenameChild": return node.Children.Count > 0;
                 default: return Actions.ContainsKey(action);
             }
         }

@@ -26,8 +26,6 @@ namespace BelneLia.LanroVex.MMControls
 
         public ObservableCollection<int> SelectedRowIndexes { get; set; }
 
-        public int AllSelectedRecordsCount { get; set; }
-
         /// <summary>Runs the host's update of the form: the first one is the initial update.</summary>
         public void UpdateData()
         {
@@ -73,9 +71,10 @@ namespace BelneLia.LanroVex.MMControls
             Host.Request("ShowMessageBox", args.Title, args.Message);
         }
 
+        /// <summary>Asks the host to show a node; ".!id" names a child of the form's node.</summary>
         public void GoToNode(string path)
         {
-            Host.Request("GoToNode", ExpandDataPath(path));
+            Host.Request("GoToNode", path.StartsWith(".!") ? ExpandDataPath("@main") + "." + CxsPath.Quote(path.Substring(2)) : ExpandDataPath(path));
         }
 
         public void EOObjective(EOEventOperation operation, string arg1, string arg2 = null, string arg3 = null, string arg4 = null)

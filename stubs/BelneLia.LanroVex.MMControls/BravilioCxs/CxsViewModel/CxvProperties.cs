@@ -163,8 +163,16 @@ namespace BelneLia.BravilioCxs.CxsViewModel
                 case CxvLogicalOperator.NotEquals:
                     return !AreEqual(operand, value);
                 default:
-                    return AreEqual(operand, value);
+                    return value == null ? IsTrue(operand) : AreEqual(operand, value);
             }
+        }
+
+        /// <summary>Whether a node value tests true: set, and not 0, NO or FALSE.</summary>
+        internal static bool IsTrue(object value)
+        {
+            string text = CxsConverter.ValueToString(value);
+            return !string.IsNullOrEmpty(text) && text != "0"
+                && !text.Equals("NO", StringComparison.OrdinalIgnoreCase) && !text.Equals("FALSE", StringComparison.OrdinalIgnoreCase);
         }
 
         private static bool AreEqual(object operand, object value)
@@ -456,5 +464,14 @@ namespace BelneLia.BravilioCxs.CxsViewModel
             var choice = Choices.FirstOrDefault(c => c.Conditions.All(t => t.Evaluate(owner)));
             return choice == null ? null : choice.Property.CreateData(owner, declaration);
         }
+    }
+}
+
+namespace BelneLia.BravilioCxs.CxsRuntimeDataModel
+{
+    public enum CxvCreateNewInputMask
+    {
+        Any,
+        Character
     }
 }

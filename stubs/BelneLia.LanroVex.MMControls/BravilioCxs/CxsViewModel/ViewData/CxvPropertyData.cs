@@ -116,12 +116,12 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
 
         public bool IsComplete
         {
-            get { return property.CompleteDataPaths.All(p => IsSet(ValueOf(p))); }
+            get { return property.CompleteDataPaths.All(p => CxvLogicalTest.IsTrue(ValueOf(p))); }
         }
 
         public bool IsEntered
         {
-            get { return property.EnteredDataPaths.All(p => IsSet(ValueOf(p))); }
+            get { return property.EnteredDataPaths.All(p => CxvLogicalTest.IsTrue(ValueOf(p))); }
         }
 
         /// <summary>Whether the tab can be opened: each of its paths holds a value.</summary>
@@ -141,13 +141,6 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
                     path = variable.DataPath;
             }
             return Owner.ExpandDataPathAndGet(path, "value");
-        }
-
-        private static bool IsSet(object value)
-        {
-            string text = CxsConverter.ValueToString(value);
-            return !string.IsNullOrEmpty(text) && text != "0"
-                && !text.Equals("NO", StringComparison.OrdinalIgnoreCase) && !text.Equals("FALSE", StringComparison.OrdinalIgnoreCase);
         }
     }
 
