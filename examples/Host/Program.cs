@@ -46,8 +46,27 @@ namespace Host
                     commands.Add(arg);
             }
 
-            var viewModel = host.Open(type, parameters);
+            MMTabPageViewModel viewModel;
+            try
+            {
+                viewModel = host.Attach(type, parameters);
+            }
+            catch (TypeLoadException e)
+            {
+                // A view model with a field of a WPF type cannot load here.
+                Console.Error.WriteLine(type.Name + " cannot load here: " + e.Message);
+                return 1;
+            }
             Console.WriteLine(type.Name);
+            try
+            {
+                viewModel.UpdateData();
+            }
+            catch (TypeLoadException e)
+            {
+                // An update that reaches into its WPF view cannot run here.
+                Console.WriteLine("  (update cannot run here: " + e.Message + ")");
+            }
             Print(viewModel, "  ");
 
             foreach (var command in commands)
@@ -86,7 +105,7 @@ namespace Host
                 // The views need WPF, which this runtime lacks; the view models load.
                 types = e.Types.Where(t => t != null).ToArray();
             }
-            return types.FirstOrDefault(t => t.Name == name && typeof(MMTabPageViewModel).IsAssignableFrom(t));
+            return types.FirstOrDefault(t => t.Name == name);
         }
 
         /// <summary>Prints the properties a form's view model declares: values, grid rows and command states.</summary>

@@ -1,3 +1,4 @@
+using BelneLia.BravilioCxs;
 using BelneLia.BravilioCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using System;

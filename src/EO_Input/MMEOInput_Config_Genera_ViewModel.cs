@@ -515,7 +515,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 				}
 				if (dimension != null && dimension.ToString() == "DIMENSIONLES")
 				{
-					SetValueOfNode("PHYS_QTY", i, dimension,false,false,true);
+					SetValueOfNode("PHYS_QTY", i, dimension,true,false,true);
 				}
 				else
 				{
@@ -593,7 +593,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 			// dimensions follow the same overwrite rule as the rest of the attributes.
 			if (dimension != null && dimension.ToString() == "DIMENSIONLES")
 			{
-				SetValueOfNode("PHYSQTY", i, dimension, false, false, true);
+				SetValueOfNode("PHYSQTY", i, dimension, true, false, true);
 			}
 			else
 			{
@@ -607,12 +607,12 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 		}
 
 		/// <summary>
-		/// Writing is skipped in two cases: when overwrite is set and the slot already holds a
+		/// Writing is skipped in two cases: when overwrite is not set and the slot already holds a
 		/// non-empty value, and when requireSelected is set but the attribute's box is unchecked.
 		/// </summary>
 		private void SetValueOfNode(string node, int i, object value, bool overwrite, bool requireSelected, bool isSelected)
 		{
-			if (overwrite && !string.IsNullOrEmpty(GetValueOfNode(node, i)))
+			if (!overwrite && !string.IsNullOrEmpty(GetValueOfNode(node, i)))
 			{
 				return;
 			}

@@ -32,7 +32,7 @@ namespace EO_Configuration.Tests
             var rows = (CxvVectorPropertyData)TestHost.Load(Xml).Open<MMEOAlia_EOAlia_Setup_ViewModel>("Top.Form").MMScrollArea1_GridData;
 
             Assert.Equal(3, rows.Count);
-            Assert.Equal("350.5", ((AliasRow)rows[0]).MMTextBox2_var1.Value());
+            Assert.Equal(350.5, ((AliasRow)rows[0]).MMTextBox2_var1.Value());
             Assert.Equal(350.5, ((AliasRow)rows[0]).MMTextBox1_var1.Value());
             Assert.Equal("P1", ((AliasRow)rows[1]).ResolveParameter("y"));
         }

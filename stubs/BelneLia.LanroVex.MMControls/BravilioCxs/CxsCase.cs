@@ -122,8 +122,9 @@ namespace BelneLia.BravilioCxs
         {
             var idAttribute = element.Attribute("id");
             var node = new CxsNode(idAttribute != null ? idAttribute.Value : element.Name.LocalName);
+            // Numbers are held as doubles, as the host holds real values.
             foreach (var attribute in element.Attributes().Where(a => a.Name.LocalName != "id"))
-                node.attributes[attribute.Name.LocalName] = attribute.Value;
+                node.attributes[attribute.Name.LocalName] = (object)CxsConverter.ValueToDouble(attribute.Value) ?? attribute.Value;
             foreach (var childElement in element.Elements())
             {
                 var child = FromXml(childElement);

@@ -35,11 +35,6 @@ namespace BelneLia.LanroVex.MMControls.CompositeEvents
         public int PreferredWidth { get; set; }
 
         public Dictionary<string, object> Parameters { get; private set; }
-
-        public override string ToString()
-        {
-            return FormProgId;
-        }
     }
 
     public enum EOEventOperation

@@ -8,6 +8,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using BelneLia.BravilioCxs;
 using BelneLia.BravilioCxs.CxsViewModel;
+using BelneLia.LanroVex.MMControls.CompositeEvents;
 
 namespace BelneLia.LanroVex.MMControls
 {
@@ -32,6 +33,8 @@ namespace BelneLia.LanroVex.MMControls
         {
             if (value is string || value == null)
                 return value == null ? "null" : "\"" + value + "\"";
+            if (value is DisplayFormEventArgs)
+                value = ((DisplayFormEventArgs)value).Parameters;
             var dictionary = value as IDictionary;
             if (dictionary != null)
                 return "{" + string.Join(", ", dictionary.Keys.Cast<object>().Select(k => k + "=" + Format(dictionary[k]))) + "}";
@@ -74,11 +77,18 @@ namespace BelneLia.LanroVex.MMControls
 
         public MMTabPageViewModel Open(Type viewModelType, IDictionary<string, object> parameters)
         {
+            var viewModel = Attach(viewModelType, parameters);
+            viewModel.UpdateData();
+            return viewModel;
+        }
+
+        /// <summary>Creates a form's view model with its parameters, before its first update.</summary>
+        public MMTabPageViewModel Attach(Type viewModelType, IDictionary<string, object> parameters)
+        {
             var viewModel = (MMTabPageViewModel)Activator.CreateInstance(viewModelType);
             viewModel.Host = this;
             foreach (var pair in parameters)
                 viewModel.Parameters[pair.Key] = pair.Value;
-            viewModel.UpdateData();
             return viewModel;
         }
 
