@@ -2,7 +2,9 @@
 // named on the command line with its parameters, runs its first update, prints its properties,
 // runs the commands named (on the rows given), and prints the host requests and changed nodes.
 //
-//   Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [COMMAND[@ROW,ROW...][:PARAMETER] ...]
+//   Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [PROPERTY:=VALUE ...] [COMMAND[@ROW,ROW...][:PARAMETER] ...]
+//
+// PROPERTY:=VALUE edits a field as the user does: a choice list takes the option shown.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -40,7 +42,7 @@ namespace Host
             {
                 if (arg.StartsWith("answer:"))
                     host.Answers.Enqueue(arg.Substring(7));
-                else if (arg.Contains("=") && !arg.Contains("@"))
+                else if (arg.Contains("=") && !arg.Contains("@") && !arg.Contains(":="))
                     parameters[arg.Substring(0, arg.IndexOf('='))] = arg.Substring(arg.IndexOf('=') + 1);
                 else
                     commands.Add(arg);
@@ -71,6 +73,17 @@ namespace Host
 
             foreach (var command in commands)
             {
+                if (command.Contains(":="))
+                {
+                    string property = command.Substring(0, command.IndexOf(":="));
+                    string text = command.Substring(command.IndexOf(":=") + 2);
+                    var data = CxvViewModel.FindProperty(type, property).GetValue(viewModel, null);
+                    var field = data.GetType().GetProperty("SelectedItem") ?? data.GetType().GetProperty("Value");
+                    field.SetValue(data, text, null);
+                    Console.WriteLine();
+                    Console.WriteLine("{0} := {1}", property, text);
+                    continue;
+                }
                 string parameter = command.Contains(":") ? command.Substring(command.IndexOf(':') + 1) : null;
                 string name = command.Split('@', ':')[0];
                 var rows = command.Contains("@") ? command.Split('@')[1].Split(':')[0].Split(',').Select(int.Parse).ToArray() : new int[0];
@@ -153,6 +166,8 @@ namespace Host
             }
             if (value is CxvMultiMapPropertyData)
                 return Text(((CxvMultiMapPropertyData)value).SelectedItem);
+            if (value is CxvAdvCollectionPropertyData)
+                return Text(((CxvAdvCollectionPropertyData)value).SelectedItem) + " of " + Text(((CxvAdvCollectionPropertyData)value).Items);
             if (value is CxvPropertyData)
             {
                 var valueProperty = value.GetType().GetProperty("Value");

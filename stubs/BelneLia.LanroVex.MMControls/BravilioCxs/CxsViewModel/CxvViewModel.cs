@@ -126,9 +126,18 @@ namespace BelneLia.BravilioCxs.CxsViewModel
             return node == null ? null : node.Get(attribute);
         }
 
+        /// <summary>Sets a node's attribute; a missing keyed entry of an existing node is created.</summary>
         public void ExpandDataPathAndSet(string path, string attribute, object value)
         {
             var node = ResolveNode(path);
+            string expanded = ExpandDataPath(path);
+            if (node == null && expanded != null)
+            {
+                var names = CxsPath.Split(expanded);
+                var parent = ResolvedCxsProvider.Case.ResolveNode(CxsPath.Join(names.Take(names.Count - 1)));
+                if (parent != null && !names.Last().StartsWith("#"))
+                    node = parent.AddChild(names.Last());
+            }
             if (node != null)
                 node.Set(attribute, value);
         }
