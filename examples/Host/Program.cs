@@ -87,7 +87,8 @@ namespace Host
                 string parameter = command.Contains(":") ? command.Substring(command.IndexOf(':') + 1) : null;
                 string name = command.Split('@', ':')[0];
                 var rows = command.Contains("@") ? command.Split('@')[1].Split(':')[0].Split(',').Select(int.Parse).ToArray() : new int[0];
-                host.Select(viewModel, rows);
+                if (rows.Length > 0)
+                    host.Select(viewModel, rows);
                 var target = (ICommand)CxvViewModel.FindProperty(type, name).GetValue(viewModel, null);
                 bool enabled = target.CanExecute(parameter);
                 Console.WriteLine();
@@ -168,7 +169,7 @@ namespace Host
                 return Text(((CxvMultiMapPropertyData)value).SelectedItem);
             if (value is CxvAdvCollectionPropertyData)
                 return Text(((CxvAdvCollectionPropertyData)value).SelectedItem) + " of " + Text(((CxvAdvCollectionPropertyData)value).Items);
-            if (value is CxvPropertyData)
+            if (value is CxvPropertyData || value is CxvManualVariableData)
             {
                 var valueProperty = value.GetType().GetProperty("Value");
                 if (valueProperty != null)

@@ -68,7 +68,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 new CxvMultiMapOption
                 {
                     Display = "All variables",
-                    DisplayResourceKey = nameof(MMEOSpec_Specgr_Genera_ViewModel) + "__" + nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_All_variables),
+                    DisplayResourceKey = nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_All_variables),
                     Value = "MMOptionGroup1_MultiMapOption_1",
                     Values =
                     {
@@ -82,7 +82,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 new CxvMultiMapOption
                 {
                     Display = "Selected variables",
-                    DisplayResourceKey = nameof(MMEOSpec_Specgr_Genera_ViewModel) + "__" + nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_Selected_variables),
+                    DisplayResourceKey = nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_Selected_variables),
                     Value = "MMOptionGroup1_MultiMapOption_2",
                     Values =
                     {
@@ -129,7 +129,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 new CxvMultiMapOption
                 {
                     Display = "All attributes",
-                    DisplayResourceKey = nameof(MMEOSpec_Specgr_Genera_ViewModel) + "__" + nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_All_attributes),
+                    DisplayResourceKey = nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_All_attributes),
                     Value = "MMOptionGroup2_MultiMapOption_1",
                     Values =
                     {
@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 new CxvMultiMapOption
                 {
                     Display = "Selected attributes",
-                    DisplayResourceKey = nameof(MMEOSpec_Specgr_Genera_ViewModel) + "__" + nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_Selected_attributes),
+                    DisplayResourceKey = nameof(Properties.Resources.MMEOSpec_Specgr_Genera_ViewModel__CxvMultiMapOption_Display_Selected_attributes),
                     Value = "MMOptionGroup2_MultiMapOption_2",
                     Values =
                     {

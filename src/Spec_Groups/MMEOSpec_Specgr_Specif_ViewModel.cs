@@ -178,7 +178,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 			  new System.Action(() =>
 			  {
 				SelectedRowIndexes = new ObservableCollection<int>(new int[] { rowCount });
-                if (View is MMEOSpec_Specgr_Specif)
+                if (View is MMEOSpec_Specgr_Summary)
                 {
                     var data = grdSpecgr_GridData as System.Collections.IList;
                     // Clearing and re-adding raises CollectionChanged on the collection that is
@@ -593,9 +593,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         {
             get
             {
-                // The key checked here is "SpecGroups", while copy and paste use
-                // "EOConfiguration.SpecGroups".
-                return this.CanPasteObjectRows("SpecGroups");
+                return this.CanPasteObjectRows("EOConfiguration.SpecGroups");
             }
         }
 
@@ -681,7 +679,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         {
             if (LowerSelectedRowIndexes == null || LowerSelectedRowIndexes.Count < 1)
             {
-                GenerateCommandPrompt = BelneLia.LanroVex.Localization.ApwnResources.EOSpecGroup_RunEO;
+                GenerateCommandPrompt = BelneLia.LanroVex.Localization.ApwnResources.EOSpecGroup_SelectRow;
                 return false;
             }
             // The watch is rebuilt on every evaluation so only the current paths are watched, and

@@ -19,11 +19,11 @@ namespace EO_Configuration.Tests
             var slot = "<V1 />" + "<V2 />";
             return TestHost.Load(@"<Top><appModelV8>
                 <EO_Flowsheet id='EO Flowsheet'>" + (run ? @"<appModel><Blocks><B1><Variables>
-                  <TEMP dimension='TEMPERATURE' value='350' uom='K' lower_limit='200' upper_limit='500' step='1' bound_type='HARD' sbweight='2' solve_scale='3' />
+                  <TEMP dimension='TEMPERATURE' value='350.0' uom='K' lower_limit='200.0' upper_limit='500.0' step='1.0' bound_type='HARD' sbweight='2.0' solve_scale='3.0' />
                   <node id='SUB.X' dimension='UNTYPED' value='0.5' uom='*' />
                   <node id='BLK.TEMP_MODEL' dimension='TEMPERATURE' />
-                  <node id='BLK.TEMP_PLANT' value='351' uom='C' />
-                  <node id='BLK.TEMP_OFFSET' value='1' uom='K' />
+                  <node id='BLK.TEMP_PLANT' value='351.0' uom='C' />
+                  <node id='BLK.TEMP_OFFSET' value='1.0' uom='K' />
                 </Variables></B1></Blocks></appModel>" : "") + @"</EO_Flowsheet>
                 <EO_Configuration id='EO Configuration'><EO_Input id='EO Input'><Input>
                   <IDETAILS value='NO' /><IVNAME>" + names + @"</IVNAME>

@@ -135,9 +135,9 @@ namespace EO_Configuration.Tests
             Assert.True(((CxvTabItemPropertyData)host.Open<MMEOObj_SumSqu_ViewModel>(Main + ".OBJ1").tab0_var).IsComplete);
             var viewModel = host.Open<MMEOObj_SumSqu_SumSqu_ViewModel>(Main + ".OBJ1");
 
-            Assert.Equal(2.0, viewModel.MMLBUText2_var1.Value());
+            Assert.Equal(2, viewModel.MMLBUText2_var1.Value());
             var first = (MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate)((CxvVectorPropertyData)viewModel.MMScrollArea1_GridData)[0];
-            Assert.Equal(40.0, first.MMTextBox3_var1.Value());
+            Assert.Equal(40, first.MMTextBox3_var1.Value());
             Assert.Equal(0.5, first.MMTextBox5_var1.Value());
             ((CxvVariablePropertyData)first.MMTextBox3_var1).Value = "41";
             Assert.Equal("41", host.Case.ResolveNode(Main + ".OBJ1.Input.MEAN.T1").Get("value"));
@@ -164,15 +164,15 @@ namespace EO_Configuration.Tests
 
             var overall = host.Open<MMEOObj_LinRes_ObjAll_ViewModel>(Main + ".OBJ1");
             Assert.Equal("Minimize", ((CxvMultiMapPropertyData)overall.MMComboBox1_MultiMap).SelectedItem);
-            Assert.Equal(125.0, overall.MMLBUText6_var1.Value());
+            Assert.Equal(125, overall.MMLBUText6_var1.Value());
 
             var terms = (CxvVectorPropertyData)host.Open<MMEOObj_LinRes_ObjLin_ViewModel>(Main + ".OBJ1").MMScrollArea1_GridData;
-            Assert.Equal(7.0, ((MMEOObj_LinRes_ObjLin_ViewModel.MMScrollArea1_GridData_ItemTemplate)terms[0]).MMTextBox5_var1.Value());
+            Assert.Equal(7, ((MMEOObj_LinRes_ObjLin_ViewModel.MMScrollArea1_GridData_ItemTemplate)terms[0]).MMTextBox5_var1.Value());
 
             var squares = (CxvVectorPropertyData)host.Open<MMEOObj_SumRes_ObjSum_ViewModel>(Main + ".OBJ1").MMScrollArea1_GridData;
             Assert.Equal(0.1, ((MMEOObj_SumRes_ObjSum_ViewModel.MMScrollArea1_GridData_ItemTemplate)squares[0]).MMTextBox9_var1.Value());
             Assert.True(((CxvTabItemPropertyData)host.Open<MMEOObj_SumRes_ViewModel>(Main + ".OBJ1").tab0_var).IsAccessible);
-            Assert.Equal(125.0, host.Open<MMEOObj_SymRes_ViewModel>(Main + ".OBJ1").var1.Value());
+            Assert.Equal(125, host.Open<MMEOObj_SymRes_ViewModel>(Main + ".OBJ1").var1.Value());
         }
     }
 }

@@ -3,6 +3,7 @@
 // element name is the node id unless an "id" attribute gives it).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -118,13 +119,21 @@ namespace BelneLia.BravilioCxs
             return element;
         }
 
+        /// <summary>A whole number is held as an integer and any other number as a real, as the host holds them.</summary>
+        private static object Typed(string text)
+        {
+            int integer;
+            if (int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out integer))
+                return integer;
+            return (object)CxsConverter.ValueToDouble(text) ?? text;
+        }
+
         internal static CxsNode FromXml(XElement element)
         {
             var idAttribute = element.Attribute("id");
             var node = new CxsNode(idAttribute != null ? idAttribute.Value : element.Name.LocalName);
-            // Numbers are held as doubles, as the host holds real values.
             foreach (var attribute in element.Attributes().Where(a => a.Name.LocalName != "id"))
-                node.attributes[attribute.Name.LocalName] = (object)CxsConverter.ValueToDouble(attribute.Value) ?? attribute.Value;
+                node.attributes[attribute.Name.LocalName] = Typed(attribute.Value);
             foreach (var childElement in element.Elements())
             {
                 var child = FromXml(childElement);

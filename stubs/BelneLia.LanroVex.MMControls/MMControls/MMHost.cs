@@ -46,7 +46,8 @@ namespace BelneLia.LanroVex.MMControls
 
     public class MMHost
     {
-        private readonly Dictionary<string, List<CxsNode>> clipboard = new Dictionary<string, List<CxsNode>>();
+        /// <summary>The copied rows by clipboard format: each vector's name with its copied children.</summary>
+        private readonly Dictionary<string, ILookup<string, CxsNode>> clipboard = new Dictionary<string, ILookup<string, CxsNode>>();
 
         public MMHost(CxsCase cxsCase)
         {
@@ -135,23 +136,33 @@ namespace BelneLia.LanroVex.MMControls
             }
         }
 
-        internal void Copy(CxsNode parent, string key, IList<int> rows)
+        /// <summary>
+        /// Copies an object's rows: row i is the i-th child of each vector under its Input node.
+        /// </summary>
+        internal void Copy(CxsNode header, string key, IList<int> rows)
         {
-            if (parent != null)
-                clipboard[key] = rows.Where(i => i >= 0 && i < parent.Children.Count).Select(i => parent.Children[i].Clone(parent.Children[i].Id)).ToList();
+            var input = header == null ? null : header.Child("Input");
+            if (input == null)
+                return;
+            clipboard[key] = input.Children.SelectMany(vector => rows.Where(i => i >= 0 && i < vector.Children.Count)
+                .Select(i => new { vector.Id, Row = vector.Children[i].Clone(vector.Children[i].Id) })).ToLookup(r => r.Id, r => r.Row);
         }
 
         /// <summary>Pastes copies of the copied rows at the row, or at the end; an id in use gets a "#n" id.</summary>
-        internal void Paste(CxsNode parent, string key, int row)
+        internal void Paste(CxsNode header, string key, int row)
         {
-            List<CxsNode> rows;
-            if (parent == null || !clipboard.TryGetValue(key, out rows))
+            ILookup<string, CxsNode> rows;
+            var input = header == null ? null : header.Child("Input");
+            if (input == null || !clipboard.TryGetValue(key, out rows))
                 return;
-            int index = row < 0 || row > parent.Children.Count ? parent.Children.Count : row;
-            foreach (var copied in rows)
+            foreach (var copies in rows)
             {
-                string id = parent.Child(copied.Id) == null ? copied.Id : "#" + index;
-                parent.Adopt(copied.Clone(id), index++);
+                var vector = input.Child(copies.Key);
+                if (vector == null)
+                    continue;
+                int index = row < 0 || row > vector.Children.Count ? vector.Children.Count : row;
+                foreach (var copied in copies)
+                    vector.Adopt(copied.Clone(vector.Child(copied.Id) == null ? copied.Id : "#" + index), index++);
             }
         }
 

@@ -24,8 +24,6 @@ namespace BelneLia.LanroVex.MMControls
         /// <summary>The view showing this view model (none when the host runs without WPF).</summary>
         public object View { get; set; }
 
-        public ObservableCollection<int> SelectedRowIndexes { get; set; }
-
         /// <summary>Runs the host's update of the form: the first one is the initial update.</summary>
         public void UpdateData()
         {

@@ -76,6 +76,8 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
                 object value = Read(property.DataPath, null);
                 switch (property.ExposeAs)
                 {
+                    case CxvVariableTypeCode.Source:
+                    case CxvVariableTypeCode.Child: return Owner.ExpandDataPathAndGet(property.DataPath, "id");
                     case CxvVariableTypeCode.Real: return CxsConverter.ValueToDouble(value);
                     case CxvVariableTypeCode.String: return CxsConverter.ValueToString(value);
                     default: return value;
