@@ -6,6 +6,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Ports
 	using System.Runtime.InteropServices;
 	using System.Windows;
 	using System.Windows.Controls;
+	using Localization = BelneLia.LanroVex.Localization;
 
 	/// <summary>
 	/// This view model backs the tab strip. It exposes CC Nodes flags for completeness and entered

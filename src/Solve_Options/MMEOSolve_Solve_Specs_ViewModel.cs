@@ -4,6 +4,7 @@ using BelneLia.BravilioCxs.CxsViewModel;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.Localization.Properties;
 using BelneLia.LanroVex.Localization;
+using CompositeEvents = BelneLia.LanroVex.MMControls.CompositeEvents;
 
 namespace BelneLia.LanroVex.MMForms.EO_Configuration.Solve_Options
 {
@@ -46,7 +47,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Solve_Options
 						new CxvMultiMapOption() { Display = "Sequential Modular", DisplayResourceKey = "MMEOSolve_Solve_Specs_ViewModel__CxvMultiMapOption_Display_Sequential_Modular", Value = "MMComboBox1_MultiMapOption_1", Values = { new CxvMultiMapValue() { Variable = "MMComboBox1_method", Value = "SM" } } },
 						new CxvMultiMapOption() { Display = "Equation Oriented", DisplayResourceKey = "MMEOSolve_Solve_Specs_ViewModel__CxvMultiMapOption_Display_Equation_Oriented", Value = "MMComboBox1_MultiMapOption_2", Values = { new CxvMultiMapValue() { Variable = "MMComboBox1_method", Value = "EO" } } },
 						},
-			IsEnabledCondition = new CxvLogicalTest() { DataPath = "Top.AppModelV8.Setup.Sim-Options.CC Nodes.SOLUMETH" }
+			IsEnabledCondition = new CxvLogicalTest() { DataPath = "Top.appModelV8.Setup.Sim-Options.CC Nodes.SOLUMETH" }
 		});
 		public object MMComboBox1_MultiMap { get { return GetValue(MMComboBox1_MultiMap_Property); } }
 
@@ -101,11 +102,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Solve_Options
 			}
 			if (pd == MMComboBox3_optobj_Property && subPropertyName == "Value")
 			{
-				// Unlike the reconciliation branch below, this sends the objective even when it is
-				// empty.
+				// Like the reconciliation branch below, an empty objective is not sent.
 				var optobjEntity = CxsConverter.ValueToString(this.ResolveViewPropertyPath("MMComboBox3_optobj.Value"));
 				// The localized optimization label tells the host which kind of objective this is.
-				EOObjective(CompositeEvents.EOEventOperation.Add, optobjEntity, plantBlockMyNodeID, Resources.MMEOSolve_Solve_Specs_ViewModel__CxvMultiMapOption_Display_Optimization, null);
+				if (!string.IsNullOrEmpty(optobjEntity))
+					EOObjective(CompositeEvents.EOEventOperation.Add, optobjEntity, plantBlockMyNodeID, Resources.MMEOSolve_Solve_Specs_ViewModel__CxvMultiMapOption_Display_Optimization, null);
 			}
 			if (pd == MMComboBox4_recobj_Property && subPropertyName == "Value")
 			{

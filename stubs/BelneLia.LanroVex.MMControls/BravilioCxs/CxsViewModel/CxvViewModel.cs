@@ -59,7 +59,8 @@ namespace BelneLia.BravilioCxs.CxsViewModel
         {
             var declaration = (CxvPropertyDeclaration)property;
             object value;
-            if (!data.TryGetValue(declaration, out value))
+            // A selector's choice follows its conditions, so its data is made anew each time.
+            if (!data.TryGetValue(declaration, out value) || declaration.Property is CxvPropertySelector)
             {
                 value = declaration.Property.CreateData(this, declaration);
                 data[declaration] = value;
