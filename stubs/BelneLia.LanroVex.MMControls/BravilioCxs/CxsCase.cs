@@ -196,19 +196,6 @@ namespace BelneLia.BravilioCxs
             return node;
         }
 
-        /// <summary>Tells the views of a run message, as the host does when a run ends.</summary>
-        public void RaiseMessage(params CxsMessage[] messages)
-        {
-            var handler = Message;
-            if (handler != null)
-                handler(this, new CxsMessageEventArgs(messages));
-        }
-
-        public string ToXml()
-        {
-            return Top.ToXml().ToString();
-        }
-
         internal void OnNodeChanged(CxsNode node)
         {
             var path = node.Path;
@@ -282,15 +269,7 @@ namespace BelneLia.BravilioCxs
 
     public class CxsMessage
     {
-        public CxsMessage(CxsMessageType messageType, string text = null)
-        {
-            MessageType = messageType;
-            Text = text;
-        }
-
-        public CxsMessageType MessageType { get; private set; }
-
-        public string Text { get; private set; }
+        public CxsMessageType MessageType { get; set; }
     }
 
     public class CxsMessageEventArgs : EventArgs
@@ -315,11 +294,9 @@ namespace BelneLia.BravilioCxs
 
         public CxsCase Case { get; private set; }
 
-        public int CacheUpdates { get; private set; }
-
+        /// <summary>The stand-in reads the tree directly: it keeps no cache to update.</summary>
         public void UpdateDataCache()
         {
-            CacheUpdates++;
         }
 
         public object BatchGet(string path, string attribute)

@@ -131,11 +131,6 @@ namespace BelneLia.LanroVex.MMControls
         public MMDataGrid DataGrid { get; private set; }
 
         public List<MMField> MMFields { get; private set; }
-
-        protected void OnDataCopying(MMScrollAreaDataCopyEventArgs e)
-        {
-            DataCopying?.Invoke(this, e);
-        }
     }
 
     public static class GridControlClipboardHelper

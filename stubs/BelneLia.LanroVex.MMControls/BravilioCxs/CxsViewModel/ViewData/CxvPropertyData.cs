@@ -90,19 +90,9 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
             }
         }
 
-        public string Units
-        {
-            get { return CxsConverter.ValueToString(Owner.ExpandDataPathAndGet(property.DataPath, "uom")); }
-        }
-
         public bool IsEnabled
         {
             get { return Test(property.IsEnabledCondition); }
-        }
-
-        public bool IsReadOnly
-        {
-            get { return property.IsReadOnly || property.IsCalculated; }
         }
     }
 
@@ -177,11 +167,6 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
         public bool IsVisible
         {
             get { return Test(property.IsVisibleCondition); }
-        }
-
-        public bool IsReadOnly
-        {
-            get { return property.ReadOnlyIfProxy && Owner.IsProxyRow; }
         }
 
         public void RefreshData()
@@ -340,11 +325,6 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
 
         public string DefaultNewName { get; set; }
 
-        public string CreateNewPrompt
-        {
-            get { return BelneLia.LanroVex.Localization.Properties.Resources.Lookup(property.CreateNewPromptResourceKey) ?? property.CreateNewPrompt; }
-        }
-
         /// <summary>The ids of the collection's children.</summary>
         public IList<string> Items
         {
@@ -405,11 +385,6 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
         {
             get { return items[index]; }
             set { throw new NotSupportedException(); }
-        }
-
-        public bool IsEnabled
-        {
-            get { return Test(property.IsEnabledCondition); }
         }
 
         internal override void Refresh()
