@@ -69,10 +69,10 @@ namespace BelneLia.LanroVex.MMControls
             Host.Request("ShowMessageBox", args.Title, args.Message);
         }
 
-        /// <summary>Asks the host to show a node; ".!id" names a child of the form's node.</summary>
+        /// <summary>Asks the host to show a node; ".!" starts a path below the form's node.</summary>
         public void GoToNode(string path)
         {
-            Host.Request("GoToNode", path.StartsWith(".!") ? ExpandDataPath("@main") + "." + CxsPath.Quote(path.Substring(2)) : ExpandDataPath(path));
+            Host.Request("GoToNode", path.StartsWith(".!") ? ExpandDataPath("@main") + "." + path.Substring(2) : ExpandDataPath(path));
         }
 
         public void EOObjective(EOEventOperation operation, string arg1, string arg2 = null, string arg3 = null, string arg4 = null)

@@ -264,8 +264,11 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
                 object value = Owner.ResolveParameter(property.Parameter);
                 if (property.Converter == null)
                     return value;
-                // The converter is a WPF value converter: called by name, so that this half needs no WPF.
+                // The converter is a WPF value converter: called by name, so that this half needs no
+                // WPF. A converter that is a view model reads the case as this row does.
                 var converter = Activator.CreateInstance(property.Converter);
+                if (converter is CxvViewModel)
+                    ((CxvViewModel)converter).Parent = Owner;
                 var convert = property.Converter.GetMethod("Convert", new[] { typeof(object), typeof(Type), typeof(object), typeof(CultureInfo) });
                 return convert.Invoke(converter, new object[] { value, typeof(object), null, CultureInfo.CurrentCulture });
             }
