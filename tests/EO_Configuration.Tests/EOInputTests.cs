@@ -33,6 +33,12 @@ namespace EO_Configuration.Tests
                 </Input></EO_Input></EO_Configuration></appModelV8></Top>");
         }
 
+        /// <summary>The EO input table before its first update, which reaches into its WPF view.</summary>
+        private static MMEOInput_Config_Config_ViewModel Table(MMHost host)
+        {
+            return (MMEOInput_Config_Config_ViewModel)host.Attach(typeof(MMEOInput_Config_Config_ViewModel), new Dictionary<string, object> { { "main", Main } });
+        }
+
         private static MMEOInput_Config_Genera_ViewModel Generate(MMHost host, params string[] overrides)
         {
             var parameters = new List<string> { "UPDATE", "ALL", "OVERWRT", "YES", "ATTR", "ALLATTR", "VALUE", "YES", "PHYSQTY", "YES", "UNITS", "YES",
@@ -52,7 +58,7 @@ namespace EO_Configuration.Tests
         [Fact]
         public void RowsFollowTheVariableNames()
         {
-            var viewModel = (MMEOInput_Config_Config_ViewModel)Case().Attach(typeof(MMEOInput_Config_Config_ViewModel), new Dictionary<string, object> { { "main", Main } });
+            var viewModel = Table(Case());
 
             var rows = (CxvVectorPropertyData)viewModel.grdVar_GridData;
             Assert.Equal(3, rows.Count);
@@ -64,7 +70,7 @@ namespace EO_Configuration.Tests
         public void GenerateNeedsASelectedRowAndARunFlowsheetAndSaysWhichIsMissing()
         {
             var host = Case(run: false);
-            var viewModel = (MMEOInput_Config_Config_ViewModel)host.Attach(typeof(MMEOInput_Config_Config_ViewModel), new Dictionary<string, object> { { "main", Main } });
+            var viewModel = Table(host);
 
             Assert.False(viewModel.cmdGenerate_Command.CanExecute(null));
             Assert.Equal("Select a row first.", viewModel.GenerateCommandPrompt);
@@ -73,7 +79,7 @@ namespace EO_Configuration.Tests
             Assert.Equal("Run the EO flowsheet first.", viewModel.GenerateCommandPrompt);
 
             host = Case();
-            viewModel = (MMEOInput_Config_Config_ViewModel)host.Attach(typeof(MMEOInput_Config_Config_ViewModel), new Dictionary<string, object> { { "main", Main } });
+            viewModel = Table(host);
             host.Select(viewModel, 0);
             Assert.True(viewModel.cmdGenerate_Command.CanExecute(null));
             Assert.Null(viewModel.GenerateCommandPrompt);
@@ -83,7 +89,7 @@ namespace EO_Configuration.Tests
         public void GenerateOpensTheDialogWithTheSelectedNames()
         {
             var host = Case();
-            var viewModel = (MMEOInput_Config_Config_ViewModel)host.Attach(typeof(MMEOInput_Config_Config_ViewModel), new Dictionary<string, object> { { "main", Main } });
+            var viewModel = Table(host);
             host.Select(viewModel, 1, 2);
 
             viewModel.cmdGenerate_Command.Execute(null);

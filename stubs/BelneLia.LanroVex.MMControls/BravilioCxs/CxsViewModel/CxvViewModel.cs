@@ -130,12 +130,15 @@ namespace BelneLia.BravilioCxs.CxsViewModel
         /// <summary>Sets a node's attribute; a missing keyed entry of an existing node is created.</summary>
         public void ExpandDataPathAndSet(string path, string attribute, object value)
         {
-            var node = ResolveNode(path);
             string expanded = ExpandDataPath(path);
-            if (node == null && expanded != null)
+            var provider = ResolvedCxsProvider;
+            if (expanded == null || provider == null)
+                return;
+            var node = provider.Case.ResolveNode(expanded);
+            if (node == null)
             {
                 var names = CxsPath.Split(expanded);
-                var parent = ResolvedCxsProvider.Case.ResolveNode(CxsPath.Join(names.Take(names.Count - 1)));
+                var parent = provider.Case.ResolveNode(CxsPath.Join(names.Take(names.Count - 1)));
                 if (parent != null && !names.Last().StartsWith("#"))
                     node = parent.AddChild(names.Last());
             }
