@@ -4,10 +4,13 @@
 //
 //   Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [PROPERTY:=VALUE ...] [COMMAND[@ROW,ROW...][:PARAMETER] ...]
 //
-// PROPERTY:=VALUE edits a field as the user does: a choice list takes the option shown.
+// PROPERTY:=VALUE edits a field as the user does: a choice list takes the option shown, a grid cell
+// is named by its row (GRID[ROW].FIELD), a new name in a collection creates that entry. NAME=[A,B]
+// hands a parameter in as a list of names.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Input;
@@ -24,7 +27,7 @@ namespace Host
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [COMMAND[@ROW,...] ...]");
+                Console.Error.WriteLine("usage: Host.exe CASE.xml VIEWMODEL [NAME=VALUE ...] [answer:TEXT ...] [PROPERTY:=VALUE ...] [COMMAND[@ROW,...][:PARAMETER] ...]");
                 return 2;
             }
             var host = new MMHost(CxsCase.Load(args[0]));
@@ -43,7 +46,11 @@ namespace Host
                 if (arg.StartsWith("answer:"))
                     host.Answers.Enqueue(arg.Substring(7));
                 else if (arg.Contains("=") && !arg.Contains("@") && !arg.Contains(":="))
-                    parameters[arg.Substring(0, arg.IndexOf('='))] = arg.Substring(arg.IndexOf('=') + 1);
+                {
+                    string value = arg.Substring(arg.IndexOf('=') + 1);
+                    parameters[arg.Substring(0, arg.IndexOf('='))] = value.StartsWith("[") && value.EndsWith("]")
+                        ? (object)value.Substring(1, value.Length - 2).Split(',').ToList() : value;
+                }
                 else
                     commands.Add(arg);
             }
@@ -77,10 +84,25 @@ namespace Host
                 {
                     string property = command.Substring(0, command.IndexOf(":="));
                     string text = command.Substring(command.IndexOf(":=") + 2);
-                    var data = CxvViewModel.FindProperty(type, property).GetValue(viewModel, null);
-                    var field = data.GetType().GetProperty("SelectedItem") ?? data.GetType().GetProperty("Value");
-                    field.SetValue(data, text, null);
+                    var data = viewModel.ResolveViewPropertyPath(property);
                     Console.WriteLine();
+                    if (data == null)
+                    {
+                        Console.WriteLine("{0} does not resolve", property);
+                        continue;
+                    }
+                    var collection = data as CxvAdvCollectionPropertyData;
+                    if (collection != null && !collection.Items.Contains(text))
+                        collection.CreateNew(text);
+                    else
+                    {
+                        var field = data.GetType().GetProperty("SelectedItem") ?? data.GetType().GetProperty("Value");
+                        var current = field.GetValue(data, null);
+                        var fieldType = current != null ? current.GetType() : Nullable.GetUnderlyingType(field.PropertyType) ?? field.PropertyType;
+                        if (fieldType == typeof(int))
+                            fieldType = typeof(double); // a whole number's field also takes a fraction
+                        field.SetValue(data, fieldType == typeof(object) ? text : Convert.ChangeType(text, fieldType, CultureInfo.InvariantCulture), null);
+                    }
                     Console.WriteLine("{0} := {1}", property, text);
                     continue;
                 }
@@ -90,11 +112,22 @@ namespace Host
                 if (rows.Length > 0)
                     host.Select(viewModel, rows);
                 var target = (ICommand)CxvViewModel.FindProperty(type, name).GetValue(viewModel, null);
-                bool enabled = target.CanExecute(parameter);
+                // A button whose state the view model declares cannot be clicked while that state is disabled.
+                var button = viewModel.ResolveViewPropertyPath(name.Replace("_Command", "_var1")) as CxvStatePropertyData;
+                string outcome;
+                try
+                {
+                    bool enabled = (button == null || button.IsEnabled) && target.CanExecute(parameter);
+                    outcome = enabled ? "run" : "disabled";
+                    if (enabled)
+                        target.Execute(parameter);
+                }
+                catch (Exception e) when (CannotLoad(e))
+                {
+                    outcome = "(cannot run here: " + Cause(e).Message + ")";
+                }
                 Console.WriteLine();
-                Console.WriteLine("{0} on rows [{1}]: {2}", name, string.Join(",", rows), enabled ? "run" : "disabled");
-                if (enabled)
-                    target.Execute(parameter);
+                Console.WriteLine("{0} on rows [{1}]: {2}", name, string.Join(",", rows), outcome);
             }
 
             Console.WriteLine();
@@ -136,10 +169,7 @@ namespace Host
                 }
                 catch (TargetInvocationException e)
                 {
-                    var cause = e.InnerException;
-                    while (cause.InnerException != null)
-                        cause = cause.InnerException;
-                    value = "(cannot run here: " + cause.Message + ")";
+                    value = "(cannot run here: " + Cause(e).Message + ")";
                 }
                 var rows = value as CxvVectorPropertyData;
                 if (rows != null)
@@ -154,6 +184,20 @@ namespace Host
                 else
                     Console.WriteLine("{0}{1}: {2}", indent, property.Name, Show(value));
             }
+        }
+
+        private static Exception Cause(Exception e)
+        {
+            while (e.InnerException != null)
+                e = e.InnerException;
+            return e;
+        }
+
+        /// <summary>Whether a failure is a WPF type or assembly that this runtime cannot load.</summary>
+        private static bool CannotLoad(Exception e)
+        {
+            var cause = Cause(e);
+            return cause is TypeLoadException || cause is System.IO.FileNotFoundException;
         }
 
         private static string Show(object value)
