@@ -465,7 +465,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 
 				if(IsOfMeasureValues)
 				{
-					GenerateForMeasurement(segments, vname, selOrAllAttr, i);
+					if (!GenerateForMeasurement(segments, vname, selOrAllAttr, i))
+						return;
 					continue;
 				}
 
@@ -540,7 +541,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 			CloseForm();
 		}
 
-		private void GenerateForMeasurement(string[] segments, string vname, string strAttr, int i)
+		private bool GenerateForMeasurement(string[] segments, string vname, string strAttr, int i)
 		{
 			// Measured variables are looked up under "BLK.<rest>" with the suffixes _MODEL, _PLANT
 			// and _OFFSET. All three must resolve or the run stops.
@@ -571,7 +572,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 					Title = Localization.Properties.Resources.MsgBox_Title_LanroVex
 				});
 				CloseForm();
-				return;
+				return false;
 			}
 
 			// Dimension comes from the model variable, while values and units come from the plant
@@ -604,6 +605,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 			SetValueOfNode("PLANT_UOM", i, plantUOM, overwrite, replaceMode, ParameterToBool("UNITS"));
 			SetValueOfNode("VALUE", i, Modelvalue, overwrite, replaceMode, ParameterToBool("VALUE"));
 			SetValueOfNode("OFST_UOM", i, offsetUOM, overwrite, replaceMode, ParameterToBool("UNITS"));
+			return true;
 		}
 
 		/// <summary>

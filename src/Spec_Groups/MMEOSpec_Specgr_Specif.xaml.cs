@@ -183,7 +183,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(MMEOSpec_Specgr_SubVar_ViewModel.MMScrollArea1_GridData_ItemTemplate),
                 new CxvVariableProperty
                 {
-                    ExposeAs = CxvVariableTypeCode.Real,
+                    ExposeAs = CxvVariableTypeCode.String,
                     DataPath = @"@main.Input.SG_SPEC.@groupno.@y",
                     DisplayedCase = CxsDisplayedCase.Standard
                 });
@@ -193,7 +193,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 get
                 {
                     // Uses the same data path as the combo box, so the text box and the spec type
-                    // refer to the same row variable. It is exposed as a Real.
+                    // refer to the same row variable, a spec keyword exposed as a String.
                     return this.GetValue(MMTextBox1_var1_Property);
                 }
             }

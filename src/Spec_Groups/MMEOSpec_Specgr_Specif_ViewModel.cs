@@ -857,8 +857,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 
         #region LowerSelectedRowIndexes
         /// <summary>
-        /// Only replacing the whole collection refreshes generate;
-        /// _lowerSelectedRowIndexes_CollectionChanged is never attached in this class.
+        /// The lower grid's selected rows; replacing or changing them refreshes generate.
         /// </summary>
         ObservableCollection<int> _lowerSelectedRowIndexes = null;
         public ObservableCollection<int> LowerSelectedRowIndexes
@@ -871,7 +870,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             {
                 if (value != this._lowerSelectedRowIndexes)
                 {
+                    if (this._lowerSelectedRowIndexes != null)
+                        this._lowerSelectedRowIndexes.CollectionChanged -= _lowerSelectedRowIndexes_CollectionChanged;
                     this._lowerSelectedRowIndexes = value;
+                    if (value != null)
+                        value.CollectionChanged += _lowerSelectedRowIndexes_CollectionChanged;
 					RaiseGenerateCommand();
                     this.OnPropertyChanged("LowerSelectedRowIndexes");
                 }

@@ -165,7 +165,15 @@ namespace EO_Configuration.Tests
             Generate(host);
 
             Assert.Equal(350.0, Slot(host, "IVVALUE", "V1"));
-            Assert.Equal(new[] { "ShowMessageBox(\"EO Configuration\", \"The variable does not exist in the EO flowsheet.\")", "CloseForm()" },
+            Assert.Equal(new[] { "ShowMessageBox(\"EO Configuration\", \"The variable B9.NOPE does not exist in the EO flowsheet.\")", "CloseForm()" },
+                host.Requests.Select(r => r.ToString()));
+
+            // A measured variable whose model, plant or offset node is missing stops the run as well.
+            host = Case(names: "<V1 value='B9.NOPE' /><V2 value='B1.TEMP' />");
+            Generate(host, "ISMEASURE", "YES");
+
+            Assert.Null(Slot(host, "PLANT", "V2"));
+            Assert.Equal(new[] { "ShowMessageBox(\"EO Configuration\", \"The variable B9.NOPE does not exist in the EO flowsheet.\")", "CloseForm()" },
                 host.Requests.Select(r => r.ToString()));
         }
 

@@ -261,9 +261,6 @@ namespace BelneLia.BravilioCxs
 
     public enum CxsMessageType
     {
-        Information,
-        Warning,
-        Error,
         End
     }
 

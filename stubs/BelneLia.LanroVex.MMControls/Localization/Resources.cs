@@ -42,7 +42,7 @@ namespace BelneLia.LanroVex.Localization.Properties
         public static string MMScMethod_Setup_Setup_ViewModel__MSGBox_Title { get { return "Script Methods"; } }
         public static string MMScMethod_Setup_Setup_ViewModel__ShortName_GlobalScript { get { return "Global Script"; } }
         public static string MMScMethod_Setup_Setup_ViewModel__ShortName_LocalScript { get { return "Local Script"; } }
-        public static string MsgBox_Message55 { get { return "The variable does not exist in the EO flowsheet."; } }
+        public static string MsgBox_Message55 { get { return "The variable {0} does not exist in the EO flowsheet."; } }
         public static string MsgBox_Title_LanroVex { get { return "EO Configuration"; } }
     }
 }
@@ -84,11 +84,6 @@ namespace BelneLia.LanroVex.Localization
             public override object GetObject(string name, System.Globalization.CultureInfo culture)
             {
                 return strings.TryGetValue(name, out var text) ? text : null;
-            }
-
-            public override string GetString(string name, System.Globalization.CultureInfo culture)
-            {
-                return (string)GetObject(name, culture);
             }
         }
     }

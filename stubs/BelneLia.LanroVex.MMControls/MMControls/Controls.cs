@@ -2,6 +2,7 @@
 // not run here: these keep to the members the code calls.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -120,10 +121,14 @@ namespace BelneLia.LanroVex.MMControls
     /// <summary>A grid of several selectable rows, whose copied cells a view can rewrite.</summary>
     public class MMScrollAreaMS : Control
     {
+        public static readonly DependencyProperty SelectedRowIndexesProperty =
+            DependencyProperty.Register("SelectedRowIndexes", typeof(ObservableCollection<int>), typeof(MMScrollAreaMS));
+
         public MMScrollAreaMS()
         {
             DataGrid = new MMDataGrid();
             MMFields = new List<MMField>();
+            SelectedRowIndexes = new ObservableCollection<int>();
         }
 
         public event EventHandler<MMScrollAreaDataCopyEventArgs> DataCopying;
@@ -131,6 +136,13 @@ namespace BelneLia.LanroVex.MMControls
         public MMDataGrid DataGrid { get; private set; }
 
         public List<MMField> MMFields { get; private set; }
+
+        /// <summary>The indexes of the selected rows.</summary>
+        public ObservableCollection<int> SelectedRowIndexes
+        {
+            get { return (ObservableCollection<int>)GetValue(SelectedRowIndexesProperty); }
+            set { SetValue(SelectedRowIndexesProperty, value); }
+        }
     }
 
     public static class GridControlClipboardHelper

@@ -55,7 +55,6 @@ namespace BelneLia.BravilioCxs.CxsViewModel
 
     public enum CxvAdvCollectionInputMask
     {
-        Any,
         Identifier
     }
 
@@ -471,7 +470,6 @@ namespace BelneLia.BravilioCxs.CxsRuntimeDataModel
 {
     public enum CxvCreateNewInputMask
     {
-        Any,
         Character
     }
 }
