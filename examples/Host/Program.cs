@@ -111,7 +111,7 @@ namespace Host
                 var rows = command.Contains("@") ? command.Split('@')[1].Split(':')[0].Split(',').Select(int.Parse).ToArray() : new int[0];
                 if (rows.Length > 0)
                     host.Select(viewModel, rows);
-                var target = (ICommand)CxvViewModel.FindProperty(type, name).GetValue(viewModel, null);
+                var target = (ICommand)viewModel.ResolveViewPropertyPath(name);
                 // A button whose state the view model declares cannot be clicked while that state is disabled.
                 var button = viewModel.ResolveViewPropertyPath(name.Replace("_Command", "_var1")) as CxvStatePropertyData;
                 string outcome;
