@@ -557,10 +557,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         return this._SelectedRowIndexes;
       }
-      // The handler is attached to each new collection but never detached from the old one. The
-      // old collection therefore keeps refreshing Edit's enabled state as well.
+      // The handler moves from the old collection to the new one.
       set
       {
+        if (this._SelectedRowIndexes != null)
+          this._SelectedRowIndexes.CollectionChanged -= new NotifyCollectionChangedEventHandler(this._selectedRowIndexes_CollectionChanged);
         this._SelectedRowIndexes = value;
         if (this._SelectedRowIndexes != null)
           this._SelectedRowIndexes.CollectionChanged += new NotifyCollectionChangedEventHandler(this._selectedRowIndexes_CollectionChanged);

@@ -395,8 +395,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 
             var isNullOrEmpty = false;
             // An empty group, or a selection list made only of blank names, ends the command. A
-            // null selection list does not end it here.
-            if (dynSpecgrChildCount == 0)
+            // null selection list ends it only under "Selected variables".
+            if (dynSpecgrChildCount == 0 || variableNames == null && optionGroup1Value == "MMOptionGroup1_MultiMapOption_2")
                 isNullOrEmpty = true;
             else
             {
@@ -437,8 +437,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 var varId = CxsConverter.ValueToString(ExpandDataPathAndGet(specgrParentPath + ".#" + i, "id"));
 
 
-                // Under "Selected variables" this loop reads variableNames without a null check,
-                // so a null list reaches this point only with the other option.
+                // Under "Selected variables" this loop reads variableNames without a null check:
+                // a null list has already ended the command above.
                 if (optionGroup1Value == "MMOptionGroup1_MultiMapOption_2")
                 {
                     var exist = false;

@@ -183,7 +183,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(MMEOSpec_Specgr_SubVar_ViewModel.MMScrollArea1_GridData_ItemTemplate),
                 new CxvVariableProperty
                 {
-                    ExposeAs = CxvVariableTypeCode.String,
+                    ExposeAs = CxvVariableTypeCode.Child,
                     DataPath = @"@main.Input.SG_SPEC.@groupno.@y",
                     DisplayedCase = CxsDisplayedCase.Standard
                 });
@@ -192,8 +192,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             {
                 get
                 {
-                    // Uses the same data path as the combo box, so the text box and the spec type
-                    // refer to the same row variable, a spec keyword exposed as a String.
+                    // Uses the same data path as the combo box, exposed as the row's child id:
+                    // the text box holds the variable name and the combo box its spec type.
                     return this.GetValue(MMTextBox1_var1_Property);
                 }
             }

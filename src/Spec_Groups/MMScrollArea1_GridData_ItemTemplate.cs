@@ -121,7 +121,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             public static readonly CxvPropertyDeclaration MMTextBox1_var1_Property =
                 CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty
                 {
-                    ExposeAs = CxvVariableTypeCode.String,
+                    ExposeAs = CxvVariableTypeCode.Child,
                     DataPath = @"@main.Input.SG_SPEC.@groupno.@y",
                     DisplayedCase = CxsDisplayedCase.AllCases,
                     IsReadOnly = false

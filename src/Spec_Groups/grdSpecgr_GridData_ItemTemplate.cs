@@ -227,7 +227,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             public static readonly CxvPropertyDeclaration txtSpecGroup_var1_Property =
                 CxvPropertyDeclaration.Register("txtSpecGroup_var1", typeof(grdSpecgr_GridData_ItemTemplate), new CxvVariableProperty
                 {
-                    ExposeAs = CxvVariableTypeCode.String,
+                    ExposeAs = CxvVariableTypeCode.Source,
                     DataPath = @"@main.Input.ENABLED.@y",
                     IsReadOnly = false
                 });

@@ -59,6 +59,9 @@ namespace EO_Configuration.Tests
             Assert.Equal("Measured", ((CxvMultiMapPropertyData)second.MMComboBox2_MultiMap).SelectedItem);
             ((CxvMultiMapPropertyData)second.MMComboBox2_MultiMap).SelectedItem = "Independent";
             Assert.Equal("INDEP", host.Case.ResolveNode(Main + ".Input.SG_SPEC.GRP1.#1").Get("value"));
+            Assert.Equal("B1.PRES", second.MMTextBox1_var1.Value());
+            ((CxvVariablePropertyData)second.MMTextBox1_var1).Value = "B1.FLOW";
+            Assert.Equal("INDEP", host.Case.ResolveNode(Main + ".Input.SG_SPEC.GRP1.\"B1.FLOW\"").Get("value"));
 
             groups.SelectedItem = "GRP2";
             Assert.Equal(false, viewModel.MMCheckBox1_var1.Value());
@@ -114,6 +117,15 @@ namespace EO_Configuration.Tests
             Generate(host);
 
             Assert.Equal(350.0, Slot(host, "SG_VALUE", 0));
+            Assert.Equal(new[] { "ShowMessageBox", "CloseForm" }, host.Requests.Select(r => r.Name));
+        }
+
+        [Fact]
+        public void GenerateForSelectedVariablesWithNoListSaysSoAndCloses()
+        {
+            var host = Generate(Case(), "UPDATE", "SELECTED");
+
+            Assert.Null(Slot(host, "SG_VALUE", 0));
             Assert.Equal(new[] { "ShowMessageBox", "CloseForm" }, host.Requests.Select(r => r.Name));
         }
 

@@ -85,7 +85,11 @@ namespace BelneLia.BravilioCxs.CxsViewModel.ViewData
             }
             set
             {
-                Write(property.DataPath, null, value);
+                // A name shown as the node's id is edited by renaming the node.
+                if (property.ExposeAs == CxvVariableTypeCode.Source || property.ExposeAs == CxvVariableTypeCode.Child)
+                    Owner.ExpandDataPathAndSet(property.DataPath, "id", value);
+                else
+                    Write(property.DataPath, null, value);
                 Changed("Value");
             }
         }
