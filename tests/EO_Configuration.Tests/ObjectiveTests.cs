@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Windows.Input;
 using BelneLia.BravilioCxs.CxsViewModel.ViewData;
 using BelneLia.LanroVex.MMControls;
 using BelneLia.LanroVex.MMForms.EO_Configuration.Objective;
@@ -42,8 +41,8 @@ namespace EO_Configuration.Tests
             var viewModel = List(host);
             host.Answers.Enqueue("OBJ3");
 
-            Assert.True(((ICommand)viewModel.cmdAdd_Command).CanExecute(null));
-            ((ICommand)viewModel.cmdAdd_Command).Execute(null);
+            Assert.True(viewModel.cmdAdd_Command.CanExecute(null));
+            viewModel.cmdAdd_Command.Execute(null);
 
             Assert.NotNull(host.Case.ResolveNode(Main + ".OBJ3"));
             Assert.Equal(new[] { "ShowAddChildDialog(\"" + Main + "\")", "EOObjective(Add, \"OBJ3\", \"\", null, null)", "GoToNode(\"" + Main + ".OBJ3\")" },
@@ -54,7 +53,7 @@ namespace EO_Configuration.Tests
         public void AddCancelledChangesNothing()
         {
             var host = Case();
-            ((ICommand)List(host).cmdAdd_Command).Execute(null);
+            List(host).cmdAdd_Command.Execute(null);
 
             Assert.Equal(2, host.Case.ResolveNode(Main).Children.Count);
             Assert.Single(host.Requests);
@@ -67,10 +66,10 @@ namespace EO_Configuration.Tests
             var viewModel = List(host);
             host.Select(viewModel, 0, 1);
 
-            Assert.False(((ICommand)viewModel.cmdEdit_Command).CanExecute(null));
-            Assert.False(((ICommand)viewModel.cmdRename_Command).CanExecute(null));
-            ((ICommand)viewModel.cmdEdit_Command).Execute(null);
-            ((ICommand)viewModel.cmdRename_Command).Execute(null);
+            Assert.False(viewModel.cmdEdit_Command.CanExecute(null));
+            Assert.False(viewModel.cmdRename_Command.CanExecute(null));
+            viewModel.cmdEdit_Command.Execute(null);
+            viewModel.cmdRename_Command.Execute(null);
 
             Assert.Equal(new[] { "Select one objective to edit.", "Select one objective to rename." }, host.Requests.Select(r => r.Arguments[1]));
         }
@@ -80,7 +79,7 @@ namespace EO_Configuration.Tests
         {
             var host = Case();
             var viewModel = List(host);
-            var delete = (ICommand)viewModel.cmdDelete_Command;
+            var delete = viewModel.cmdDelete_Command;
 
             Assert.False(delete.CanExecute(null));
             host.Select(viewModel, 1);
