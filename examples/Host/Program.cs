@@ -218,9 +218,9 @@ namespace Host
                 var valueProperty = value.GetType().GetProperty("Value");
                 if (valueProperty != null)
                     return Text(valueProperty.GetValue(value, null));
-                var enabled = value.GetType().GetProperty("IsEnabled");
-                if (enabled != null)
-                    return "enabled=" + enabled.GetValue(value, null);
+                var enabledProperty = value.GetType().GetProperty("IsEnabled");
+                if (enabledProperty != null)
+                    return "enabled=" + enabledProperty.GetValue(value, null);
             }
             return Text(value);
         }
