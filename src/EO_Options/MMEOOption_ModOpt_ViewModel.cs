@@ -141,7 +141,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Options
                     // The handler is bound to this instance once, and the same command object is
                     // handed out for the life of the view model. Bindings that read the property
                     // more than once therefore all share one command.
-                    this._cmdClose_Command = new CxvDelegateCommand<object>(new Action<object>(this.cmdClose_CommandExecute));
+                    this._cmdClose_Command = new CxvDelegateCommand<object>(this.cmdClose_CommandExecute);
                 }
 
                 // Every read after the first returns the cached instance.
