@@ -110,11 +110,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
             }
             // Only the first selected index is checked for a non-empty variable name. The other
             // selected rows are not validated here.
-            string mainPath = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.IVNAME.#" + SelectedRowIndexes[0], "value"));
+            string variableName = CxsConverter.ValueToString(ExpandDataPathAndGet("@main.Input.IVNAME.#" + SelectedRowIndexes[0], "value"));
             // The command is enabled only when has_children converts to exactly 1. Both null and
             // any other count disable it.
             int? EORun = CxsConverter.ValueToInt32(ExpandDataPathAndGet("Top.appModelV8.EO Flowsheet", "has_children"));
-            bool isCommandEnabled = (!string.IsNullOrEmpty(mainPath) && EORun.HasValue && EORun.Value == 1);
+            bool isCommandEnabled = (!string.IsNullOrEmpty(variableName) && EORun.HasValue && EORun.Value == 1);
             if (isCommandEnabled)
             {
                 GenerateCommandPrompt = null;
@@ -157,7 +157,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 
 
             List<string> lstSelectedRows = new List<string>();
-            int gridCount1 = CxsConverter.ValueToInt32(ResolveViewPropertyPath("grdVar_GridData.Count")).GetValueOrDefault();
+            int gridCount = CxsConverter.ValueToInt32(ResolveViewPropertyPath("grdVar_GridData.Count")).GetValueOrDefault();
             if (SelectedRowIndexes != null)
             {
                 foreach (var index in SelectedRowIndexes)
@@ -165,7 +165,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
                     // The last grid row is left out of the names sent to the form, even when it is
                     // selected. If the grid count cannot be read, GetValueOrDefault gives 0, so
                     // the compared index is -1 and no selected row is skipped.
-                    if (index != gridCount1 - 1)
+                    if (index != gridCount - 1)
                     {
                         // This reads the row's IVNAME through the view property path, so the
                         // string depends on the item template keeping the name MMTextBox1_var1.

@@ -407,7 +407,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 			// When eo_node_name is empty, names are used as listed, with no prefix.
 			string prefix = ValueToString(ExpandDataPathAndGet("@main", "eo_node_name"));
 
-			string attrOrVal = ValueToString(ResolveViewPropertyPath("MMOptionGroup1_MultiMap.Value")); //MMOptionGroup1_MultiMapOption
+			string selOrAllVars = ValueToString(ResolveViewPropertyPath("MMOptionGroup1_MultiMap.Value")); //MMOptionGroup1_MultiMapOption
 			string selOrAllAttr = ValueToString(ResolveViewPropertyPath("MMOptionGroup2_MultiMap.Value")); //MMOptionGroup2_MultiMapOption
 			var selVNames = ResolveParameter("SelectedVNames") as List<string>;
 
@@ -431,7 +431,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 				// With "Selected variables", a null list skips every row, so nothing is written.
 				// Row index i still follows the position in the input table, not the count of rows
 				// written.
-				if (attrOrVal == "MMOptionGroup1_MultiMapOption_2" && (selVNames == null || !selVNames.Contains(vname))) continue;
+				if (selOrAllVars == "MMOptionGroup1_MultiMapOption_2" && (selVNames == null || !selVNames.Contains(vname))) continue;
 
 				// The node prefix is added before the split, so with a prefix set, segments[0] is
 				// the prefix rather than the name's own first part.
@@ -495,7 +495,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 
 				var dimension = ExpandDataPathAndGet(pathVar, "dimension");
 				var IVVALUE = ExpandDataPathAndGet(pathVar, "value");
-				var phyType = ExpandDataPathAndGet(pathVar, "uom");
+				var uom = ExpandDataPathAndGet(pathVar, "uom");
 				var lb = ExpandDataPathAndGet(pathVar, "lower_limit");
 				var ub = ExpandDataPathAndGet(pathVar, "upper_limit");
 				var sb = ExpandDataPathAndGet(pathVar, "step");
@@ -525,11 +525,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.EO_Input
 
 				SetValueOfNode("IVVALUE", i, IVVALUE, overwrite, replaceMode, ParameterToBool("VALUE"));
 				// A unit of "*" is stored as null rather than as the literal text.
-				if(phyType != null && phyType.ToString() == "*")
+				if(uom != null && uom.ToString() == "*")
 				{
-					phyType = null;
+					uom = null;
 				}
-				SetValueOfNode("UOM", i, phyType, overwrite, replaceMode, ParameterToBool("UNITS"));
+				SetValueOfNode("UOM", i, uom, overwrite, replaceMode, ParameterToBool("UNITS"));
 				SetValueOfNode("IVLOWER", i, lb, overwrite, replaceMode, ParameterToBool("LOWER"));
 				SetValueOfNode("IVUPPER", i, ub, overwrite, replaceMode, ParameterToBool("UPPER"));
 				SetValueOfNode("IVSTEP", i, sb, overwrite, replaceMode, ParameterToBool("STEP"));
