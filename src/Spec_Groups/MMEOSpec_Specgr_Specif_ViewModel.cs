@@ -113,7 +113,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             this.DisplayForm(new DisplayFormEventArgs
             {
                 FormProgId = "MMEOSpec.MMEOSpec_Specgr_SubVar",
-                LegacyFlags = (short)2,
+                LegacyFlags = 2,
                 HelpId = 0,
                 ShowPrompts = true,
                 ShortName = BelneLia.LanroVex.Localization.Properties.Resources.MMEOSpec_Specgr_Specif_ViewModel__ShortName_DefineSpecGroups,
@@ -390,7 +390,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 // fromIndex is at least 1 here, so the new selection is always fromIndex - 1.
                 if (fromIndex > 1)
                     newSelectedRow = fromIndex - 1;
-                SelectedRowIndexes = new ObservableCollection<int>(new int[] { (int)newSelectedRow });
+                SelectedRowIndexes = new ObservableCollection<int>(new int[] { newSelectedRow });
                 if (_cmdReorder_0_Command != null)
                 {
                     _cmdReorder_0_Command.RaiseCanExecuteChanged();
@@ -502,7 +502,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 int newSelectedRow = datalist.Count - 1;
                 if (fromIndex < newSelectedRow)
                     newSelectedRow = fromIndex + 1;
-                SelectedRowIndexes = new ObservableCollection<int>(new int[] { (int)newSelectedRow });
+                SelectedRowIndexes = new ObservableCollection<int>(new int[] { newSelectedRow });
                 if (_cmdReorder_0_Command != null)
                 {
                     _cmdReorder_0_Command.RaiseCanExecuteChanged();
