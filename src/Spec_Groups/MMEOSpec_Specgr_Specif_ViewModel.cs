@@ -202,7 +202,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         {
             get
             {
-                string type = String.Empty;
+                string newName = String.Empty;
                 string SG_SPEC_IDs_Key = "@main.Input.SG_SPEC";
                 var child_ids = CxsConverter.ValueToStringCollection(this.ExpandDataPathAndGet(SG_SPEC_IDs_Key, "child_ids"));
                 int id = 1;
@@ -210,13 +210,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     // The {0:000} format pads to three digits, and ids from 1000 upward simply get
                     // wider, such as GRP1000.
-                    type = String.Format("GRP{0:000}", id);
-                    if (child_ids != null && child_ids.Contains(type))
+                    newName = String.Format("GRP{0:000}", id);
+                    if (child_ids != null && child_ids.Contains(newName))
 						id++;
                     else
                         break;
                 }
-				return type;
+				return newName;
             }
         }
         #endregion
@@ -956,21 +956,21 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         #endregion
 
 		#region cmdviewgroups_Command       
-		private RelayActionCommand<Object> _cmdViewvariable_Command;
+		private RelayActionCommand<Object> _cmdviewgroups_Command;
 
 		public RelayActionCommand<Object> cmdviewgroups_Command
 		{
 			get
 			{
-				if (_cmdViewvariable_Command == null)
+				if (_cmdviewgroups_Command == null)
 				{
-					_cmdViewvariable_Command = new RelayActionCommand<Object>(cmdViewvariable_CommandExecute, cmdViewvariable_CommandCanExecute);
+					_cmdviewgroups_Command = new RelayActionCommand<Object>(cmdviewgroups_CommandExecute, cmdviewgroups_CommandCanExecute);
 				}
-				return _cmdViewvariable_Command;
+				return _cmdviewgroups_Command;
 			}
 		}
 
-		private void cmdViewvariable_CommandExecute(Object parameter)
+		private void cmdviewgroups_CommandExecute(Object parameter)
 		{
             this.DisplayForm(new DisplayFormEventArgs
             {
@@ -988,7 +988,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 		/// <summary>
 		/// Viewing is allowed only when at least one ENABLED child exists.
 		/// </summary>
-		private bool cmdViewvariable_CommandCanExecute(Object parameter)
+		private bool cmdviewgroups_CommandCanExecute(Object parameter)
 		{
             var groupNames = CxsConverter.ValueToStringArray(this.ExpandDataPathAndGet("@main.Input.ENABLED", "child_ids"));
             return ((groupNames != null && groupNames.Count() > 0));

@@ -258,8 +258,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 get
                 {
                     string combox1_selectitem = null;
-                    String subVarName = this.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
-                    if (!String.IsNullOrEmpty(subVarName))
+                    String groupName = this.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
+                    if (!String.IsNullOrEmpty(groupName))
                     {
                         if (_watch != null)
                         {
@@ -275,7 +275,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                         }
                         // The `as int?` cast yields null for a value that is not boxed as an int,
                         // which leaves the status blank.
-                        var ret = base.ExpandDataPathAndGet("@main.Output.ROWSTATSG." + subVarName, "value", null, _watch) as int?;
+                        var ret = base.ExpandDataPathAndGet("@main.Output.ROWSTATSG." + groupName, "value", null, _watch) as int?;
                         if (ret != null)
                         {
                             switch (ret.Value)
