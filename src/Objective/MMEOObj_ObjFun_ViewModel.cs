@@ -698,7 +698,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Objective
             , new CxvVariableProperty()
             {
             DataPath = "@main.@y.Input.UOM",
-            DisplayedCase = CxsDisplayedCase.Uppercase,
+            DisplayedCase = CxsDisplayedCase.Upper,
             }
         );
     public object MMTextBox3_var1

@@ -15,9 +15,7 @@ namespace BelneLia.BravilioCxs.CxsViewModel
         Unchanged,
         Standard,
         AllCases,
-        Simulation,
-        UpperCase,
-        Uppercase
+        Simulation
     }
 
     public enum CxvVariableTypeCode
