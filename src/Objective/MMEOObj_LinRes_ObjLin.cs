@@ -69,7 +69,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Objective
         private static CxvIndexBasisBase CreateGridDataIndexBasis()
         {
             CxvChildCountIndexBasis indexBasis = new CxvChildCountIndexBasis { DataPath = "@main.Output.VARIABLE", UseChildId = true };
-            ((CxvIndexBasisBase) indexBasis).Name = "y";
+            indexBasis.Name = "y";
             return indexBasis;
         }
 
