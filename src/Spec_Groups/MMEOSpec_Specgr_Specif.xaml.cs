@@ -75,7 +75,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 // button is bound to.
                 if (this._cmdClose_Command == null)
                 {
-                    this._cmdClose_Command = new CxvDelegateCommand<object>(new Action<object>(cmdClose_CommandExecute));
+                    this._cmdClose_Command = new CxvDelegateCommand<object>(cmdClose_CommandExecute);
                 }
                 return this._cmdClose_Command;
             }

@@ -112,7 +112,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMComboBox2_MultiMap
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMComboBox2_MultiMap_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMComboBox2_MultiMap_Property); }
             }
             #endregion
 
@@ -129,7 +129,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMTextBox1_var1
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox1_var1_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox1_var1_Property); }
             }
             #endregion
 
@@ -143,7 +143,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMTextBox2_var1
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox2_var1_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox2_var1_Property); }
             }
             #endregion
 
@@ -163,7 +163,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMComboBox4_var1
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMComboBox4_var1_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMComboBox4_var1_Property); }
             }
             #endregion
 
@@ -180,7 +180,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMComboBox3_var1
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMComboBox3_var1_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMComboBox3_var1_Property); }
             }
             #endregion
 
@@ -194,7 +194,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMTextBox3_var1
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox3_var1_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox3_var1_Property); }
             }
             #endregion
 
@@ -208,7 +208,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMTextBox4_var1
             {
-                get { return ((Object)GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox4_var1_Property)); }
+                get { return GetValue(MMScrollArea1_GridData_ItemTemplate.MMTextBox4_var1_Property); }
             }
             #endregion
 

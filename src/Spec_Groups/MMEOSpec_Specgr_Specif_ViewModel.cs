@@ -47,7 +47,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         /// </summary>
         public Object grdSpecgr_GridData
         {
-            get { return ((Object)GetValue(MMEOSpec_Specgr_Specif_ViewModel.grdSpecgr_GridData_Property)); }
+            get { return GetValue(MMEOSpec_Specgr_Specif_ViewModel.grdSpecgr_GridData_Property); }
         }
 
         #endregion
@@ -1012,7 +1012,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 		
         public Object MMCheckBox1_var1
         {
-            get { return ((Object)GetValue(MMEOSpec_Specgr_Specif_ViewModel.MMCheckBox1_var1_Property)); }
+            get { return GetValue(MMEOSpec_Specgr_Specif_ViewModel.MMCheckBox1_var1_Property); }
         }
         #endregion
 
@@ -1026,7 +1026,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 		
         public Object advSpecGroup_var2
         {
-            get { return ((Object)GetValue(MMEOSpec_Specgr_Specif_ViewModel.advSpecGroup_var2_Property)); }
+            get { return GetValue(MMEOSpec_Specgr_Specif_ViewModel.advSpecGroup_var2_Property); }
         }
         #endregion
 
@@ -1049,7 +1049,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 		
         public Object advSpecGroup_var1
         {
-            get { return ((Object)GetValue(MMEOSpec_Specgr_Specif_ViewModel.advSpecGroup_var1_Property)); }
+            get { return GetValue(MMEOSpec_Specgr_Specif_ViewModel.advSpecGroup_var1_Property); }
         }
         #endregion
 
@@ -1063,7 +1063,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 		
         public Object txtDescription_comment
         {
-            get { return ((Object)GetValue(MMEOSpec_Specgr_Specif_ViewModel.txtDescription_comment_Property)); }
+            get { return GetValue(MMEOSpec_Specgr_Specif_ViewModel.txtDescription_comment_Property); }
         }
         #endregion
 
@@ -1092,7 +1092,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
 		
         public Object MMScrollArea1_GridData
         {
-            get { return ((Object)GetValue(MMEOSpec_Specgr_Specif_ViewModel.MMScrollArea1_GridData_Property)); }
+            get { return GetValue(MMEOSpec_Specgr_Specif_ViewModel.MMScrollArea1_GridData_Property); }
         }
         #endregion
 		

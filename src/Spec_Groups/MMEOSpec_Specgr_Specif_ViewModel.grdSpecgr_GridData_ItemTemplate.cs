@@ -92,7 +92,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object MMComboBox1_MultiMap
             {
-                get { return ((Object)GetValue(grdSpecgr_GridData_ItemTemplate.MMComboBox1_MultiMap_Property)); }
+                get { return GetValue(grdSpecgr_GridData_ItemTemplate.MMComboBox1_MultiMap_Property); }
             }
             #endregion
 
@@ -234,7 +234,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object txtSpecGroup_var1
             {
-                get { return ((Object)GetValue(grdSpecgr_GridData_ItemTemplate.txtSpecGroup_var1_Property)); }
+                get { return GetValue(grdSpecgr_GridData_ItemTemplate.txtSpecGroup_var1_Property); }
             }
             #endregion
 
@@ -248,7 +248,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
             
             public Object txtDesGroup_var1
             {
-                get { return ((Object)GetValue(grdSpecgr_GridData_ItemTemplate.txtDesGroup_var1_Property)); }
+                get { return GetValue(grdSpecgr_GridData_ItemTemplate.txtDesGroup_var1_Property); }
             }
             #endregion
 
