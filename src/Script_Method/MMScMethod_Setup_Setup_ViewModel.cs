@@ -386,17 +386,17 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
     /// </summary>
     private bool cmdEdit_CommandCanExecute(object parameter)
     {
-      bool flag = false;
+      bool canExecute = false;
       if (this.SelectedRowIndexes != null && this.SelectedRowIndexes.Count == 1)
       {
         int index = this.SelectedRowIndexes[0];
         // The selected index is assumed to be within the grid's item count. An index outside that
         // range throws here.
-        string str = ((this.grdScMeth_GridData as IList)[index] as MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate).ResolveViewPropertyPath("MMComboBox2_var1.Value") as string;
-        if (str != null && str.ToUpper() != "FILE")
-          flag = true;
+        string scriptType = ((this.grdScMeth_GridData as IList)[index] as MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate).ResolveViewPropertyPath("MMComboBox2_var1.Value") as string;
+        if (scriptType != null && scriptType.ToUpper() != "FILE")
+          canExecute = true;
       }
-      return flag;
+      return canExecute;
     }
 
     /// <summary>
@@ -419,29 +419,29 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
         // ensures before the command can run.
         int index = this.SelectedRowIndexes[0];
         MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate grdScMethGridDataItemTemplate = (this.grdScMeth_GridData as IList)[index] as MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate;
-        string str1 = grdScMethGridDataItemTemplate.ResolveViewPropertyPath("MMComboBox2_var1.Value") as string;
-        if (str1 == null)
+        string scriptType = grdScMethGridDataItemTemplate.ResolveViewPropertyPath("MMComboBox2_var1.Value") as string;
+        if (scriptType == null)
           return;
-        string str2 = grdScMethGridDataItemTemplate.ResolveViewPropertyPath("ID.Value") as string;
+        string scriptId = grdScMethGridDataItemTemplate.ResolveViewPropertyPath("ID.Value") as string;
         // The form's data root is cut just after the last "Data" in @main. For example,
         // "X.Data.Blocks.B1" gives "X.Data". If "Data" is absent or sits at index 0, the fixed
         // fallback root is used instead.
-        string str3 = CxsConverter.ValueToString(this.ResolveParameter("main", (CxvPropertyWatch) null));
-        int num = str3.LastIndexOf("Data");
-        string str4;
-        if (num > 0)
-          str4 = str3.Substring(0, num + 4);
+        string mainPath = CxsConverter.ValueToString(this.ResolveParameter("main", (CxvPropertyWatch) null));
+        int dataIndex = mainPath.LastIndexOf("Data");
+        string dataRoot;
+        if (dataIndex > 0)
+          dataRoot = mainPath.Substring(0, dataIndex + 4);
         else
-          str4 = "Top.appModelV8";
-        string dataPath = str4 + ".EO Configuration.";
+          dataRoot = "Top.appModelV8";
+        string dataPath = dataRoot + ".EO Configuration.";
         DisplayFormEventArgs displayFormEventArgs1;
         // The type is compared case-insensitively. Any value other than LOCALSCRIPT or
         // GLOBALSCRIPT, such as FILE, returns without any feedback.
-        if (string.Compare(str1, "LOCALSCRIPT", StringComparison.OrdinalIgnoreCase) == 0)
+        if (string.Compare(scriptType, "LOCALSCRIPT", StringComparison.OrdinalIgnoreCase) == 0)
         {
           // An empty ID means no local script is assigned, so a message is shown instead of
           // opening the form.
-          if (!string.IsNullOrEmpty(str2))
+          if (!string.IsNullOrEmpty(scriptId))
           {
             DisplayFormEventArgs displayFormEventArgs2 = new DisplayFormEventArgs();
             displayFormEventArgs2.FormProgId = "MMScMethod.MMScMethod_Setup_LocScr";
@@ -453,8 +453,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
             displayFormEventArgs2.ShortName = Resources.MMScMethod_Setup_Setup_ViewModel__ShortName_LocalScript;
             displayFormEventArgs2.IsRunInModalMode = true;
             displayFormEventArgs1 = displayFormEventArgs2;
-            string str5 = dataPath + "Local Scripts.";
-            ((Dictionary<string, object>) displayFormEventArgs1.Parameters).Add("Input", (object) (str5 + str2 + ".Input"));
+            string scriptsPath = dataPath + "Local Scripts.";
+            ((Dictionary<string, object>) displayFormEventArgs1.Parameters).Add("Input", (object) (scriptsPath + scriptId + ".Input"));
             this.DisplayForm(displayFormEventArgs1);
             return;
           }
@@ -466,11 +466,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
         }
         else
         {
-          if (string.Compare(str1, "GLOBALSCRIPT", StringComparison.OrdinalIgnoreCase) != 0)
+          if (string.Compare(scriptType, "GLOBALSCRIPT", StringComparison.OrdinalIgnoreCase) != 0)
             return;
           // An empty ID means no global script is assigned, so a message is shown instead of
           // opening the form.
-          if (!string.IsNullOrEmpty(str2))
+          if (!string.IsNullOrEmpty(scriptId))
           {
             DisplayFormEventArgs displayFormEventArgs2 = new DisplayFormEventArgs();
             displayFormEventArgs2.FormProgId = "MMScMethod.MMScMethod_Setup_GloScr";
@@ -482,8 +482,8 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
             displayFormEventArgs2.ShortName = Resources.MMScMethod_Setup_Setup_ViewModel__ShortName_GlobalScript;
             displayFormEventArgs2.IsRunInModalMode = true;
             displayFormEventArgs1 = displayFormEventArgs2;
-            string str5 = dataPath + "Global Scripts.";
-            ((Dictionary<string, object>) displayFormEventArgs1.Parameters).Add("Input", (object) (str5 + str2 + ".Input"));
+            string scriptsPath = dataPath + "Global Scripts.";
+            ((Dictionary<string, object>) displayFormEventArgs1.Parameters).Add("Input", (object) (scriptsPath + scriptId + ".Input"));
             this.DisplayForm(displayFormEventArgs1);
             return;
           }
@@ -585,15 +585,15 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
     {
       if (this.IsInitialUpdate)
       {
-        string str1 = this.ExpandDataPath("@main");
+        string mainPath = this.ExpandDataPath("@main");
         // Finds the block node by cutting the path after the name segment that follows the last
         // "Blocks.". For example, "A.Blocks.B1.Input" gives "A.Blocks.B1". If "Blocks." is absent,
         // startIndex is -1 and the search restarts near the start of the path.
-        int startIndex = str1.LastIndexOf("Blocks.", str1.Length - 1, StringComparison.InvariantCultureIgnoreCase);
-        int num = str1.IndexOf(".", startIndex + 7);
-        string name = num != -1 ? str1.Substring(0, num) : str1;
-        string str2 = CxsConverter.ValueToString(this.ExpandDataPathAndGet(name, "type"));
-        if (str2 == "Hierarchy")
+        int startIndex = mainPath.LastIndexOf("Blocks.", mainPath.Length - 1, StringComparison.InvariantCultureIgnoreCase);
+        int blockNameEnd = mainPath.IndexOf(".", startIndex + 7);
+        string blockPath = blockNameEnd != -1 ? mainPath.Substring(0, blockNameEnd) : mainPath;
+        string blockType = CxsConverter.ValueToString(this.ExpandDataPathAndGet(blockPath, "type"));
+        if (blockType == "Hierarchy")
           this.ResolveUpdateParameter("p_IsHierarchyBlock", (object) "1");
         else
           this.ResolveUpdateParameter("p_IsHierarchyBlock", (object) "0");
