@@ -446,8 +446,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
             DisplayFormEventArgs displayFormEventArgs2 = new DisplayFormEventArgs();
             displayFormEventArgs2.FormProgId = "MMScMethod.MMScMethod_Setup_LocScr";
             displayFormEventArgs2.LegacyFlags = (short) 0;
-            int? nullable = new int?(166);
-            displayFormEventArgs2.HelpId = nullable;
+            displayFormEventArgs2.HelpId = 166;
             displayFormEventArgs2.HelpFile = "eoconf.hlp";
             displayFormEventArgs2.ShowPrompts = true;
             displayFormEventArgs2.ShortName = Resources.MMScMethod_Setup_Setup_ViewModel__ShortName_LocalScript;
@@ -475,8 +474,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
             DisplayFormEventArgs displayFormEventArgs2 = new DisplayFormEventArgs();
             displayFormEventArgs2.FormProgId = "MMScMethod.MMScMethod_Setup_GloScr";
             displayFormEventArgs2.LegacyFlags = (short) 0;
-            int? nullable = new int?(166);
-            displayFormEventArgs2.HelpId = nullable;
+            displayFormEventArgs2.HelpId = 166;
             displayFormEventArgs2.HelpFile = "eoconf.hlp";
             displayFormEventArgs2.ShowPrompts = true;
             displayFormEventArgs2.ShortName = Resources.MMScMethod_Setup_Setup_ViewModel__ShortName_GlobalScript;
