@@ -39,11 +39,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 DataPath = "@main.CC Nodes.GLOBSC.@y"
               }
             },
-            Property = ((CxvPropertyBase) new CxvVariableProperty()
+            Property = new CxvVariableProperty()
             {
               ExposeAs = CxvVariableTypeCode.String,
               DataPath = "@main.Input.GLOBALSCRIPT.@y"
-            })
+            }
           },
           new CxvPropertyChoice()
           {
@@ -54,11 +54,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 DataPath = "@main.CC Nodes.LOCASC.@y"
               }
             },
-            Property = ((CxvPropertyBase) new CxvVariableProperty()
+            Property = new CxvVariableProperty()
             {
               ExposeAs = CxvVariableTypeCode.String,
               DataPath = "@main.Input.LOCALSCRIPT.@y"
-            })
+            }
           }
         }
       });
@@ -82,13 +82,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
           {
             Display = "MIXSOLVE",
             DisplayResourceKey = "MMScMethod_Setup_Setup_ViewModel__CxvMultiMapOption_Display_MIXSOLVE",
-            Value = (object) "MMComboBox1_MultiMapOption_1",
+            Value = "MMComboBox1_MultiMapOption_1",
             Values = 
             {
               new CxvMultiMapValue()
               {
                 Variable = "MMComboBox1_var1",
-                Value = (object) "MIXSOLVE"
+                Value = "MIXSOLVE"
               }
             }
           }
@@ -112,10 +112,10 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 // The value is compared as the string "1", matching the string that OnUpdateData
                 // passes, not an integer.
                 Parameter = "p_IsHierarchyBlock",
-                Value = (object) "1"
+                Value = "1"
               }
             },
-            Property = ((CxvPropertyBase) new CxvMultiMapProperty()
+            Property = new CxvMultiMapProperty()
             {
               Variables = 
               {
@@ -131,18 +131,18 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 {
                   Display = "MIXSOLVE",
                   DisplayResourceKey = "MMScMethod_Setup_Setup_ViewModel__CxvMultiMapOption_Display_MIXSOLVE",
-                  Value = ((object) "MMComboBox1_MultiMapOption_1"),
+                  Value = "MMComboBox1_MultiMapOption_1",
                   Values = 
                   {
                     new CxvMultiMapValue()
                     {
                       Variable = "MMComboBox1_var1",
-                      Value = ((object) "MIXSOLVE")
+                      Value = "MIXSOLVE"
                     }
                   }
                 }
               }
-            })
+            }
           },
           new CxvPropertyChoice()
           {
@@ -151,10 +151,10 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
               new CxvLogicalTest()
               {
                 Parameter = "p_IsHierarchyBlock",
-                Value = (object) "0"
+                Value = "0"
               }
             },
-            Property = ((CxvPropertyBase) new CxvMultiMapProperty()
+            Property = new CxvMultiMapProperty()
             {
               Variables = 
               {
@@ -170,13 +170,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 {
                   Display = "INIT",
                   DisplayResourceKey = "MMScMethod_Setup_Setup_ViewModel__CxvMultiMapOption_Display_INIT",
-                  Value = (object) "MMComboBox5_MultiMapOption_1",
+                  Value = "MMComboBox5_MultiMapOption_1",
                   Values = 
                   {
                     new CxvMultiMapValue()
                     {
                       Variable = "MMComboBox5_var1",
-                      Value = (object) "INIT"
+                      Value = "INIT"
                     }
                   }
                 },
@@ -184,13 +184,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 {
                   Display = "PRESOLVE",
                   DisplayResourceKey = "MMScMethod_Setup_Setup_ViewModel__CxvMultiMapOption_Display_PRESOLVE",
-                  Value = (object) "MMComboBox5_MultiMapOption_2",
+                  Value = "MMComboBox5_MultiMapOption_2",
                   Values = 
                   {
                     new CxvMultiMapValue()
                     {
                       Variable = "MMComboBox5_var1",
-                      Value = (object) "PRESOLVE"
+                      Value = "PRESOLVE"
                     }
                   }
                 },
@@ -198,25 +198,25 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
                 {
                   Display = "POSTSOLVE",
                   DisplayResourceKey = "MMScMethod_Setup_Setup_ViewModel__CxvMultiMapOption_Display_POSTSOLVE",
-                  Value = (object) "MMComboBox5_MultiMapOption_3",
+                  Value = "MMComboBox5_MultiMapOption_3",
                   Values = 
                   {
                     new CxvMultiMapValue()
                     {
                       Variable = "MMComboBox5_var1",
-                      Value = (object) "POSTSOLVE"
+                      Value = "POSTSOLVE"
                     }
                   }
                 }
               }
-            })
+            }
           }
         }
       });
       /// <summary>
       /// USER_METHOD is shown in upper case.
       /// </summary>
-      public static readonly CxvPropertyDeclaration MMTextBox3_var1_Property = CxvPropertyDeclaration.Register("MMTextBox3_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), (CxvPropertyBase) new CxvVariableProperty()
+      public static readonly CxvPropertyDeclaration MMTextBox3_var1_Property = CxvPropertyDeclaration.Register("MMTextBox3_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), new CxvVariableProperty()
       {
         DataPath = "@main.Input.USER_METHOD.@y",
         DisplayedCase = new CxsDisplayedCase?(CxsDisplayedCase.Upper)
@@ -225,7 +225,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       /// The option Value strings here (LOCALSCRIPT, GLOBALSCRIPT, FILE) are what the edit command
       /// reads back through "MMComboBox2_var1.Value". Renaming them would break the edit dispatch.
       /// </summary>
-      public static readonly CxvPropertyDeclaration MMComboBox2_var1_Property = CxvPropertyDeclaration.Register("MMComboBox2_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), (CxvPropertyBase) new CxvMultiMapProperty()
+      public static readonly CxvPropertyDeclaration MMComboBox2_var1_Property = CxvPropertyDeclaration.Register("MMComboBox2_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), new CxvMultiMapProperty()
       {
         Variables = 
         {
@@ -241,13 +241,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
           {
             Display = "Localscript",
             DisplayResourceKey = "MMEOConfiguration_Eoopti_Model_ViewModel__CxvMultiMapOption_Display_Localscript",
-            Value = ((object) "LOCALSCRIPT"),
+            Value = "LOCALSCRIPT",
             Values = 
             {
               new CxvMultiMapValue()
               {
                 Variable = "MultimapOptionScriptType",
-                Value = ((object) "LOCALSCRIPT")
+                Value = "LOCALSCRIPT"
               }
             }
           },
@@ -255,13 +255,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
           {
             Display = "Globalscript",
             DisplayResourceKey = "MMEOConfiguration_Eoopti_Model_ViewModel__CxvMultiMapOption_Display_Globalscript",
-            Value = ((object) "GLOBALSCRIPT"),
+            Value = "GLOBALSCRIPT",
             Values = 
             {
               new CxvMultiMapValue()
               {
                 Variable = "MultimapOptionScriptType",
-                Value = ((object) "GLOBALSCRIPT")
+                Value = "GLOBALSCRIPT"
               }
             }
           },
@@ -269,13 +269,13 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
           {
             Display = "File",
             DisplayResourceKey = "MMEOConfiguration_Eoopti_Model_ViewModel__CxvMultiMapOption_Display_File",
-            Value = ((object) "FILE"),
+            Value = "FILE",
             Values = 
             {
               new CxvMultiMapValue()
               {
                 Variable = "MultimapOptionScriptType",
-                Value = ((object) "FILE")
+                Value = "FILE"
               }
             }
           }
@@ -285,7 +285,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       /// The file path is editable only while the FILESC flag is set, and it is shown in upper
       /// case.
       /// </summary>
-      public static readonly CxvPropertyDeclaration MMTextBox2_var1_Property = CxvPropertyDeclaration.Register("MMTextBox2_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), (CxvPropertyBase) new CxvVariableProperty()
+      public static readonly CxvPropertyDeclaration MMTextBox2_var1_Property = CxvPropertyDeclaration.Register("MMTextBox2_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), new CxvVariableProperty()
       {
         DataPath = "@main.Input.FILE.@y",
         IsEnabledCondition = new CxvLogicalTest()
@@ -299,7 +299,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         get
         {
-          return this.GetValue((CxvPropertyBase) MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.ID_Property);
+          return this.GetValue(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.ID_Property);
         }
       }
 
@@ -307,7 +307,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         get
         {
-          return this.GetValue((CxvPropertyBase) MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMComboBox1_MultiMap_Property);
+          return this.GetValue(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMComboBox1_MultiMap_Property);
         }
       }
 
@@ -315,7 +315,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         get
         {
-          return this.GetValue((CxvPropertyBase) MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMComboBox5_MultiMap_Property);
+          return this.GetValue(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMComboBox5_MultiMap_Property);
         }
       }
 
@@ -323,7 +323,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         get
         {
-          return this.GetValue((CxvPropertyBase) MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMTextBox3_var1_Property);
+          return this.GetValue(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMTextBox3_var1_Property);
         }
       }
 
@@ -331,7 +331,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         get
         {
-          return this.GetValue((CxvPropertyBase) MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMComboBox2_var1_Property);
+          return this.GetValue(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMComboBox2_var1_Property);
         }
       }
 
@@ -339,7 +339,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       {
         get
         {
-          return this.GetValue((CxvPropertyBase) MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMTextBox2_var1_Property);
+          return this.GetValue(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate.MMTextBox2_var1_Property);
         }
       }
     }
@@ -347,15 +347,15 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
     /// <summary>
     /// There is one row per child of SC_METHOD, and each child's id serves as the row index.
     /// </summary>
-    public static readonly CxvPropertyDeclaration grdScMeth_GridData_Property = CxvPropertyDeclaration.Register("grdScMeth_GridData", typeof (MMScMethod_Setup_Setup_ViewModel), (CxvPropertyBase) new CxvVectorProperty()
+    public static readonly CxvPropertyDeclaration grdScMeth_GridData_Property = CxvPropertyDeclaration.Register("grdScMeth_GridData", typeof (MMScMethod_Setup_Setup_ViewModel), new CxvVectorProperty()
     {
       ItemType = typeof (MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate),
-      IndexBasis = ((CxvIndexBasisBase) new CxvChildCountIndexBasis()
+      IndexBasis = new CxvChildCountIndexBasis()
       {
         DataPath = "@main.Input.SC_METHOD",
         UseChildId = true,
         Name = "y"
-      })
+      }
     });
     private DelegateCommand<object> _cmdEdit_Command;
     private ICommand _cmdBrowse_Command;
@@ -426,7 +426,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
         // The form's data root is cut just after the last "Data" in @main. For example,
         // "X.Data.Blocks.B1" gives "X.Data". If "Data" is absent or sits at index 0, the fixed
         // fallback root is used instead.
-        string mainPath = CxsConverter.ValueToString(this.ResolveParameter("main", (CxvPropertyWatch) null));
+        string mainPath = CxsConverter.ValueToString(this.ResolveParameter("main", null));
         int dataIndex = mainPath.LastIndexOf("Data");
         string dataRoot;
         if (dataIndex > 0)
@@ -445,7 +445,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
           {
             DisplayFormEventArgs displayFormEventArgs2 = new DisplayFormEventArgs();
             displayFormEventArgs2.FormProgId = "MMScMethod.MMScMethod_Setup_LocScr";
-            displayFormEventArgs2.LegacyFlags = (short) 0;
+            displayFormEventArgs2.LegacyFlags = 0;
             displayFormEventArgs2.HelpId = 166;
             displayFormEventArgs2.HelpFile = "eoconf.hlp";
             displayFormEventArgs2.ShowPrompts = true;
@@ -453,7 +453,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
             displayFormEventArgs2.IsRunInModalMode = true;
             displayFormEventArgs1 = displayFormEventArgs2;
             string scriptsPath = dataPath + "Local Scripts.";
-            ((Dictionary<string, object>) displayFormEventArgs1.Parameters).Add("Input", (object) (scriptsPath + scriptId + ".Input"));
+            displayFormEventArgs1.Parameters.Add("Input", scriptsPath + scriptId + ".Input");
             this.DisplayForm(displayFormEventArgs1);
             return;
           }
@@ -473,7 +473,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
           {
             DisplayFormEventArgs displayFormEventArgs2 = new DisplayFormEventArgs();
             displayFormEventArgs2.FormProgId = "MMScMethod.MMScMethod_Setup_GloScr";
-            displayFormEventArgs2.LegacyFlags = (short) 0;
+            displayFormEventArgs2.LegacyFlags = 0;
             displayFormEventArgs2.HelpId = 166;
             displayFormEventArgs2.HelpFile = "eoconf.hlp";
             displayFormEventArgs2.ShowPrompts = true;
@@ -481,7 +481,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
             displayFormEventArgs2.IsRunInModalMode = true;
             displayFormEventArgs1 = displayFormEventArgs2;
             string scriptsPath = dataPath + "Global Scripts.";
-            ((Dictionary<string, object>) displayFormEventArgs1.Parameters).Add("Input", (object) (scriptsPath + scriptId + ".Input"));
+            displayFormEventArgs1.Parameters.Add("Input", scriptsPath + scriptId + ".Input");
             this.DisplayForm(displayFormEventArgs1);
             return;
           }
@@ -499,7 +499,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       get
       {
         if (this._cmdBrowse_Command == null)
-          this._cmdBrowse_Command = (ICommand) new CxvDelegateCommand<object>(new Action<object>(this.cmdBrowse_CommandExecute));
+          this._cmdBrowse_Command = new CxvDelegateCommand<object>(new Action<object>(this.cmdBrowse_CommandExecute));
         return this._cmdBrowse_Command;
       }
     }
@@ -521,7 +521,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       // untouched.
       if (!openFileDialog.ShowDialog().Value)
         return;
-      editBrowse.Value = (object) openFileDialog.FileName;
+      editBrowse.Value = openFileDialog.FileName;
     }
 
     public int AllSelectedRecordsCount
@@ -545,7 +545,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
     private void OnAllSelectedRecordsCountChanged()
     {
       if (this.AllSelectedRecordsCountChanged != null)
-        this.AllSelectedRecordsCountChanged((object) this, EventArgs.Empty);
+        this.AllSelectedRecordsCountChanged(this, EventArgs.Empty);
       this.OnPropertyChanged("AllSelectedRecordsCount");
     }
 
@@ -592,9 +592,9 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
         string blockPath = blockNameEnd != -1 ? mainPath.Substring(0, blockNameEnd) : mainPath;
         string blockType = CxsConverter.ValueToString(this.ExpandDataPathAndGet(blockPath, "type"));
         if (blockType == "Hierarchy")
-          this.ResolveUpdateParameter("p_IsHierarchyBlock", (object) "1");
+          this.ResolveUpdateParameter("p_IsHierarchyBlock", "1");
         else
-          this.ResolveUpdateParameter("p_IsHierarchyBlock", (object) "0");
+          this.ResolveUpdateParameter("p_IsHierarchyBlock", "0");
       }
       // The base update runs after the parameter is set, so the selector on the hierarchy flag
       // sees the new value.
