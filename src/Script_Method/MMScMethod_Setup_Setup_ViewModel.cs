@@ -375,7 +375,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       get
       {
         if (this._cmdEdit_Command == null)
-          this._cmdEdit_Command = new DelegateCommand<object>(new Action<object>(this.cmdEdit_CommandExecute), new Func<object, bool>(this.cmdEdit_CommandCanExecute));
+          this._cmdEdit_Command = new DelegateCommand<object>(this.cmdEdit_CommandExecute, this.cmdEdit_CommandCanExecute);
         return this._cmdEdit_Command;
       }
     }
@@ -499,7 +499,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       get
       {
         if (this._cmdBrowse_Command == null)
-          this._cmdBrowse_Command = new CxvDelegateCommand<object>(new Action<object>(this.cmdBrowse_CommandExecute));
+          this._cmdBrowse_Command = new CxvDelegateCommand<object>(this.cmdBrowse_CommandExecute);
         return this._cmdBrowse_Command;
       }
     }
