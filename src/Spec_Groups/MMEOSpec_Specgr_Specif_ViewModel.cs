@@ -73,7 +73,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         /// </summary>
         private bool cmdEdit_CommandCanExecute(object parameter)
         {
-			bool flag = false;
+			bool canExecute = false;
 			if (SelectedRowIndexes != null && SelectedRowIndexes.Count > 0)
             {
                 CxvVectorPropertyData data = this.grdSpecgr_GridData as CxvVectorPropertyData;
@@ -83,11 +83,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                     // row.
                     if (SelectedRowIndexes.Count > 1 || SelectedRowIndexes[0] != data.Count - 1)
                     {
-                        flag = true;
+                        canExecute = true;
                     }
                 }
             }
-            return flag;
+            return canExecute;
         }
         /// <summary>
         /// Edit opens the sub-variable form for one group only; zero or several selected rows show
@@ -240,7 +240,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         /// </summary>
         private bool cmdDelete_CommandCanExecute(object parameter)
         {
-            bool flag = false;
+            bool canExecute = false;
             if (SelectedRowIndexes != null && SelectedRowIndexes.Count > 0)
             {
                 CxvVectorPropertyData data = this.grdSpecgr_GridData as CxvVectorPropertyData;
@@ -248,11 +248,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     if (SelectedRowIndexes.Count > 1 || SelectedRowIndexes[0] != data.Count - 1)
                     {
-                        flag = true;
+                        canExecute = true;
                     }
                 }
             }
-            return flag;
+            return canExecute;
         }
         /// <summary>
         /// Deletes every selected group in ascending index order, and the names list is paired with
@@ -306,7 +306,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         /// </summary>
         private bool cmdUp_CommandCanExecute(object parameter)
         {
-            bool flag = false;
+            bool canExecute = false;
             if (SelectedRowIndexes != null && SelectedRowIndexes.Count > 0)
             {
                 CxvVectorPropertyData data = this.grdSpecgr_GridData as CxvVectorPropertyData;
@@ -314,11 +314,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     if (SelectedRowIndexes.Count == 1 && SelectedRowIndexes[0] != 0 && SelectedRowIndexes[0] != data.Count - 1)
                     {
-                        flag = true;
+                        canExecute = true;
                     }
                 }
             }
-            return flag;
+            return canExecute;
         }
 
         /// <summary>
@@ -344,46 +344,46 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     return;
                 }
-                string fromSubVarChildID = item1.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
+                string fromGroupID = item1.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
                 // A row without a name is matched by its positional id "#n".
-                if (string.IsNullOrEmpty(fromSubVarChildID))
+                if (string.IsNullOrEmpty(fromGroupID))
                 {
-                    fromSubVarChildID = "#" + fromIndex.ToString();
+                    fromGroupID = "#" + fromIndex.ToString();
                 }
                 grdSpecgr_GridData_ItemTemplate item2 = datalist[fromIndex - 1] as grdSpecgr_GridData_ItemTemplate;
                 if (item2 == null)
                 {
                     return;
                 }
-                string toSubVarChildID = item2.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
-                if (string.IsNullOrEmpty(toSubVarChildID))
+                string toGroupID = item2.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
+                if (string.IsNullOrEmpty(toGroupID))
                 {
-                    toSubVarChildID = "#" + (fromIndex - 1).ToString();
+                    toGroupID = "#" + (fromIndex - 1).ToString();
                 }
                 // order starts as the identity permutation over the ENABLED children, and the
                 // positions of the two groups are then swapped. For ids [A,B,C] with B moving up,
                 // order becomes [1,0,2].
-                int index = 0, fromVarIndex = 0, toVarIndex = 0;
+                int index = 0, fromGroupIndex = 0, toGroupIndex = 0;
                 int valueToChange1 = 0;
                 List<int> order = new List<int>();
-                ICollection<string> allVarIDs = this.ExpandDataPathAndGet(@"@main.Input.ENABLED", "child_ids").ValueToStringCollection();
+                ICollection<string> allGroupIDs = this.ExpandDataPathAndGet(@"@main.Input.ENABLED", "child_ids").ValueToStringCollection();
                 // If a name is not found, its index stays 0, so the swap involves the first child.
-                foreach (string varID in allVarIDs)
+                foreach (string groupID in allGroupIDs)
                 {
-                    if (varID == fromSubVarChildID)
+                    if (groupID == fromGroupID)
                     {
-                        fromVarIndex = index;
+                        fromGroupIndex = index;
                         valueToChange1 = index;
                     }
-                    if (varID == toSubVarChildID)
+                    if (groupID == toGroupID)
                     {
-                        toVarIndex = index;
+                        toGroupIndex = index;
                     }
                     order.Add(index);
                     index++;
                 }
-                order[fromVarIndex] = order[toVarIndex];
-                order[toVarIndex] = valueToChange1;
+                order[fromGroupIndex] = order[toGroupIndex];
+                order[toGroupIndex] = valueToChange1;
                 this.ReorderChildren(@"@main.Input.ENABLED", order);
 
                 int newSelectedRow = 0;
@@ -423,7 +423,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         /// </summary>
         private bool cmdDown_CommandCanExecute(object parameter)
         {
-            bool flag = false;
+            bool canExecute = false;
             if (SelectedRowIndexes != null && SelectedRowIndexes.Count > 0)
             {
                 CxvVectorPropertyData data = this.grdSpecgr_GridData as CxvVectorPropertyData;
@@ -431,11 +431,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     if (SelectedRowIndexes.Count == 1 && SelectedRowIndexes[0] != data.Count - 1 && SelectedRowIndexes[0] != data.Count - 2)
                     {
-                        flag = true;
+                        canExecute = true;
                     }
                 }
             }
-            return flag;
+            return canExecute;
         }
 
         /// <summary>
@@ -460,41 +460,41 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     return;
                 }
-                string fromSubVarChildID = item1.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
-                if (string.IsNullOrEmpty(fromSubVarChildID))
+                string fromGroupID = item1.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
+                if (string.IsNullOrEmpty(fromGroupID))
                 {
-                    fromSubVarChildID = "#" + fromIndex.ToString();
+                    fromGroupID = "#" + fromIndex.ToString();
                 }
                 grdSpecgr_GridData_ItemTemplate item2 = datalist[fromIndex + 1] as grdSpecgr_GridData_ItemTemplate;
                 if (item2 == null)
                 {
                     return;
                 }
-                string toSubVarChildID = item2.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
-                if (string.IsNullOrEmpty(toSubVarChildID))
+                string toGroupID = item2.ResolveViewPropertyPath("txtSpecGroup_var1.Value") as string;
+                if (string.IsNullOrEmpty(toGroupID))
                 {
-                    toSubVarChildID = "#" + (fromIndex + 1).ToString();
+                    toGroupID = "#" + (fromIndex + 1).ToString();
                 }
-                int index = 0, fromVarIndex = 0, toVarIndex = 0;
+                int index = 0, fromGroupIndex = 0, toGroupIndex = 0;
                 int valueToChange1 = 0;
                 List<int> order = new List<int>();
-                ICollection<string> allVarIDs = this.ExpandDataPathAndGet(@"@main.Input.ENABLED", "child_ids").ValueToStringCollection();
-                foreach (string varID in allVarIDs)
+                ICollection<string> allGroupIDs = this.ExpandDataPathAndGet(@"@main.Input.ENABLED", "child_ids").ValueToStringCollection();
+                foreach (string groupID in allGroupIDs)
                 {
-                    if (varID == fromSubVarChildID)
+                    if (groupID == fromGroupID)
                     {
-                        fromVarIndex = index;
+                        fromGroupIndex = index;
                         valueToChange1 = index;
                     }
-                    if (varID == toSubVarChildID)
+                    if (groupID == toGroupID)
                     {
-                        toVarIndex = index;
+                        toGroupIndex = index;
                     }
                     order.Add(index);
                     index++;
                 }
-                order[fromVarIndex] = order[toVarIndex];
-                order[toVarIndex] = valueToChange1;
+                order[fromGroupIndex] = order[toGroupIndex];
+                order[toGroupIndex] = valueToChange1;
                 this.ReorderChildren(@"@main.Input.ENABLED", order);
 
                 // The new selection is clamped to the last index, although fromIndex < Count - 1
@@ -535,7 +535,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
         private bool cmdCopy_CommandCanExecute(object parameter)
         {
             // 允许复制有数据的任何一行
-            bool flag = false;
+            bool canExecute = false;
             if (SelectedRowIndexes != null && SelectedRowIndexes.Count > 0)
             {
                 CxvVectorPropertyData data = this.grdSpecgr_GridData as CxvVectorPropertyData;
@@ -543,11 +543,11 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Spec_Groups
                 {
                     if (SelectedRowIndexes.Count > 1 || SelectedRowIndexes[0] != data.Count - 1)
                     {
-                        flag = true;
+                        canExecute = true;
                     }
                 }
             }
-            return flag;
+            return canExecute;
         }
 
         /// <summary>
