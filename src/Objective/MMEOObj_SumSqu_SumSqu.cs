@@ -25,7 +25,7 @@ using BelneLia.LanroVex.MMControls;
             get { return GetValue(MMScrollArea1_GridData_Property); }
           }
         /// <summary> DependencyProperty for MMLBUText1_var1 </summary>
-        public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel), new CxvVariableProperty{ DataPath = "@main.Input.UOM", DisplayedCase = new CxsDisplayedCase?((CxsDisplayedCase)1)});
+        public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel), new CxvVariableProperty{ DataPath = "@main.Input.UOM", DisplayedCase = (CxsDisplayedCase)1});
 
         /// <summary> Convient Property for MMLBUText1_var1_Property </summary>
         public object MMLBUText1_var1
@@ -63,7 +63,7 @@ using BelneLia.LanroVex.MMControls;
         public  class MMScrollArea1_GridData_ItemTemplate : MMViewModel
           {
             /// <summary> DependencyProperty for MMComboBox1_var1 </summary>
-            public static readonly CxvPropertyDeclaration MMComboBox1_var1_Property = CxvPropertyDeclaration.Register("MMComboBox1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ ExposeAs = (CxvVariableTypeCode)2, Sorted = new bool?(true), IsEnabledCondition = new CxvLogicalTest{DataPath = "@main.CC Nodes.UNIT.@y"}, DataPath = "@main.Input.MEAN_UOM.@y"});
+            public static readonly CxvPropertyDeclaration MMComboBox1_var1_Property = CxvPropertyDeclaration.Register("MMComboBox1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ ExposeAs = (CxvVariableTypeCode)2, Sorted = true, IsEnabledCondition = new CxvLogicalTest{DataPath = "@main.CC Nodes.UNIT.@y"}, DataPath = "@main.Input.MEAN_UOM.@y"});
 
             /// <summary> Convient Property for MMComboBox1_var1_Property </summary>
             public object MMComboBox1_var1
@@ -71,7 +71,7 @@ using BelneLia.LanroVex.MMControls;
                 get { return GetValue(MMComboBox1_var1_Property); }
               }
             /// <summary> DependencyProperty for MMComboBox3_var1 </summary>
-            public static readonly CxvPropertyDeclaration MMComboBox3_var1_Property = CxvPropertyDeclaration.Register("MMComboBox3_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ ExposeAs = (CxvVariableTypeCode)2, Sorted = new bool?(true), DisplayedCase = new CxsDisplayedCase?((CxsDisplayedCase)2), DataPath = "@main.Input.M_PHYS_QTY.@y"});
+            public static readonly CxvPropertyDeclaration MMComboBox3_var1_Property = CxvPropertyDeclaration.Register("MMComboBox3_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ ExposeAs = (CxvVariableTypeCode)2, Sorted = true, DisplayedCase = (CxsDisplayedCase)2, DataPath = "@main.Input.M_PHYS_QTY.@y"});
 
             /// <summary> Convient Property for MMComboBox3_var1_Property </summary>
             public object MMComboBox3_var1
@@ -79,7 +79,7 @@ using BelneLia.LanroVex.MMControls;
                 get { return GetValue(MMComboBox3_var1_Property); }
               }
             /// <summary> DependencyProperty for MMCheckBox1_var1 </summary>
-            public static readonly CxvPropertyDeclaration MMCheckBox1_var1_Property = CxvPropertyDeclaration.Register("MMCheckBox1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvBooleanProperty{ TrueValue = "TRUE", FalseValue = "FALSE", DefaultValue = new bool?(true), DataPath = "@main.Input.ENABLED.@y"});
+            public static readonly CxvPropertyDeclaration MMCheckBox1_var1_Property = CxvPropertyDeclaration.Register("MMCheckBox1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvBooleanProperty{ TrueValue = "TRUE", FalseValue = "FALSE", DefaultValue = true, DataPath = "@main.Input.ENABLED.@y"});
 
             /// <summary> Convient Property for MMCheckBox1_var1_Property </summary>
             public object MMCheckBox1_var1
@@ -95,7 +95,7 @@ using BelneLia.LanroVex.MMControls;
                 get { return GetValue(MMTextBox3_var1_Property); }
               }
             /// <summary> DependencyProperty for MMTextBox2_var1 </summary>
-            public static readonly CxvPropertyDeclaration MMTextBox2_var1_Property = CxvPropertyDeclaration.Register("MMTextBox2_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ DataPath = "@main.Input.VAR.@y", DisplayedCase = new CxsDisplayedCase?((CxsDisplayedCase)1)});
+            public static readonly CxvPropertyDeclaration MMTextBox2_var1_Property = CxvPropertyDeclaration.Register("MMTextBox2_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ DataPath = "@main.Input.VAR.@y", DisplayedCase = (CxsDisplayedCase)1});
 
             /// <summary> Convient Property for MMTextBox2_var1_Property </summary>
             public object MMTextBox2_var1
@@ -103,7 +103,7 @@ using BelneLia.LanroVex.MMControls;
                 get { return GetValue(MMTextBox2_var1_Property); }
               }
             /// <summary> DependencyProperty for MMTextBox1_var1 </summary>
-            public static readonly CxvPropertyDeclaration MMTextBox1_var1_Property = CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ ExposeAs = (CxvVariableTypeCode)6, DataPath = "@main.Input.VAR.@y", DisplayedCase = new CxsDisplayedCase?((CxsDisplayedCase)1)});
+            public static readonly CxvPropertyDeclaration MMTextBox1_var1_Property = CxvPropertyDeclaration.Register("MMTextBox1_var1", typeof(MMEOObj_SumSqu_SumSqu_ViewModel.MMScrollArea1_GridData_ItemTemplate), new CxvVariableProperty{ ExposeAs = (CxvVariableTypeCode)6, DataPath = "@main.Input.VAR.@y", DisplayedCase = (CxsDisplayedCase)1});
 
             /// <summary> Convient Property for MMTextBox1_var1_Property </summary>
             public object MMTextBox1_var1

@@ -25,7 +25,7 @@ using BelneLia.LanroVex.MMControls;
             get { return GetValue(MMDescription1_var1_Property); }
           }
         /// <summary> DependencyProperty for MMLBUText1_var1 </summary>
-        public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMEOObj_Symbol_Symbol_ViewModel), new CxvVariableProperty{ DataPath = "@main.Input.UOM", DisplayedCase = new CxsDisplayedCase?((CxsDisplayedCase)1)});
+        public static readonly CxvPropertyDeclaration MMLBUText1_var1_Property = CxvPropertyDeclaration.Register("MMLBUText1_var1", typeof(MMEOObj_Symbol_Symbol_ViewModel), new CxvVariableProperty{ DataPath = "@main.Input.UOM", DisplayedCase = (CxsDisplayedCase)1});
 
         /// <summary> Convient Property for MMLBUText1_var1_Property </summary>
         public object MMLBUText1_var1

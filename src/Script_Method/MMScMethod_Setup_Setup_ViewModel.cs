@@ -219,7 +219,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
       public static readonly CxvPropertyDeclaration MMTextBox3_var1_Property = CxvPropertyDeclaration.Register("MMTextBox3_var1", typeof(MMScMethod_Setup_Setup_ViewModel.grdScMeth_GridData_ItemTemplate), new CxvVariableProperty()
       {
         DataPath = "@main.Input.USER_METHOD.@y",
-        DisplayedCase = new CxsDisplayedCase?(CxsDisplayedCase.Upper)
+        DisplayedCase = CxsDisplayedCase.Upper
       });
       /// <summary>
       /// The option Value strings here (LOCALSCRIPT, GLOBALSCRIPT, FILE) are what the edit command
@@ -292,7 +292,7 @@ namespace BelneLia.LanroVex.MMForms.EO_Configuration.Script_Method
         {
           DataPath = "@main.CC Nodes.FILESC.@y"
         },
-        DisplayedCase = new CxsDisplayedCase?(CxsDisplayedCase.Upper)
+        DisplayedCase = CxsDisplayedCase.Upper
       });
 
       public object ID
